@@ -268,8 +268,6 @@ public partial class ScripttutorialUK : Script
     Prop objet33;
     Prop objet34;
     //camera thermique
-    Camera camera;
-    List<Ped> listePompier = new List<Ped>();
 
     #endregion
     #region Fonctions de base du Script

@@ -5,7 +5,6 @@ using GTA.Native;
 using GTA.Math;
 using System.Media;
 using System.Linq;
-using GTA.UI;
 using SpeechLib;
 using System.Threading.Tasks;
 using NativeUI;

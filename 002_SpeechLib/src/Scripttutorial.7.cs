@@ -1,5 +1,4 @@
 using GTA;
-using GTA.UI;
 using GTA.Math;
 using GTA.Native;
 using NativeUI;

@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Linq;
+using GTA;
+using GTA.Math;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>One script run through the example host, as the README starts it; what it prints is kept.</summary>
+public sealed class Session
+{
+    public readonly ExampleHost Host;
+    readonly StringWriter output = new StringWriter();
+
+    public Session(string script)
+    {
+        GTA.Host.Out = output;
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "game", "scripts"))) dir = Path.GetDirectoryName(dir);
+        Host = new ExampleHost(Path.Combine(dir, "game", "scripts", script + ".dll"));
+    }
+
+    public static Session UK() => new Session("ScripttutorialUK");
+    public static Session FR() => new Session("Scripttutorial");
+
+    public string Output => output.ToString();
+
+    public Session Do(params string[] commands)
+    {
+        foreach (string c in commands) Host.Command(c);
+        return this;
+    }
+
+    public string Screen()
+    {
+        int before = output.ToString().Length;
+        Host.Command("screen");
+        return output.ToString().Substring(before);
+    }
+
+    /// <summary>Moves the player to a point, as the host's goto command does.</summary>
+    public Session GoTo(Vector3 v) => Do(FormattableString.Invariant($"goto {v.X} {v.Y} {v.Z}"));
+
+    public Session Place(string kind, string model, Vector3 v) => Do(FormattableString.Invariant($"{kind} {model} {v.X} {v.Y} {v.Z}"));
+
+    /// <summary>The script is switched on at the chosen station (0 is Davis), and ready for NumPad1.</summary>
+    public Session SwitchOn(int station = 0)
+    {
+        Do("F7", "wait 4000");
+        for (int i = 0; i < station; i++) Do("Right");
+        return Do("Return");
+    }
+
+    public Blip CallBlip => GTA.Host.Blips.Single(b => b.IsFlashing || (int)b.Sprite == 436 || (int)b.Sprite == 380);
+
+    public void NoError() => Assert.DoesNotContain("script error", Output);
+}
