@@ -188,6 +188,7 @@ public partial class ScripttutorialUK : Script
         MissionPaleto = false;
         MissionAeroport = false;
         MissionSandyShores = false;
+        MissionFortZancudo = false;
         JoueurTypeModelMickael = false;
         JoueurTypeModelFranklin = false;
         JoueurTypeModelTrevor = false;
@@ -305,7 +306,7 @@ public partial class ScripttutorialUK : Script
         UI.ShowSubtitle("MOD :~r~DISABLE");
         UI.Notify("Mod :~r~DISABLE");
 
-        if (CamionPompier.Exists())
+        if (CamionPompier != null && CamionPompier.Exists())
         {
             CamionPompier.Delete();
             CamionPompier.MarkAsNoLongerNeeded();
@@ -423,7 +424,7 @@ public partial class ScripttutorialUK : Script
         }
         // Checking IsOnMinimap avoids removing the station marker when it has already been
         // removed.
-        if (MarkerCaserne.IsOnMinimap == true)
+        if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap == true)
         {
             MarkerCaserne.Remove();
         }

@@ -460,7 +460,7 @@ public partial class ScripttutorialUK: Script
                     MarkerIntervention.Remove();
                 }
 
-                if (MarkerCaserne.IsOnMinimap)
+                if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap)
                 {
                     MarkerCaserne.Remove();
                 }

@@ -91,13 +91,13 @@ public partial class ScripttutorialUK : Script
     private Vehicle VoitureAccident1;
     private Vehicle VoitureAccident2;
     private bool Modeperso = false;
-    private bool disponible = true;
+    private bool disponible = false;
     private bool SurLesLieux = false;
     private bool SurLesLieuxRenfortsPolice = false;
     private bool SurLesLieuxRenfortsPompier = false;
     private bool SurLesLieuxRenfortsParamedic = false;
     private bool InterEnCours = false;
-    private bool PeuPrendReseau = true;
+    private bool PeuPrendReseau = false;
     private bool RentreCaserne = false;
     private bool AlaCaserne = false;
     private bool AlaCaserne2 = false;

@@ -393,7 +393,7 @@ public partial class Scripttutorial : GTA.Script
             {
                 MarkerIntervention.Remove();
             }
-            if (MarkerCaserne.IsOnMinimap)
+            if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap)
             {
                 MarkerCaserne.Remove();
             }

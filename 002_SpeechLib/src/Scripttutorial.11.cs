@@ -155,6 +155,7 @@ public partial class Scripttutorial : Script
             MissionPaleto = false;
             MissionAeroport = false;
             MissionSandyShores = false;
+            MissionFortZancudo = false;
             JoueurTypeModelMickael = JoueurTypeModelFranklin = JoueurTypeModelTrevor = messageDeRentree = false;
             afficher = false;
             InterChantier = false;
@@ -211,7 +212,7 @@ public partial class Scripttutorial : Script
             UI.Notify("Mode ~r~DESACTIVE");
 
             #region Suppression objets
-            if (CamionPompier.Exists())
+            if (CamionPompier != null && CamionPompier.Exists())
             {
                 // Delete comes before MarkAsNoLongerNeeded here; for the cones the order is the
                 // other way round.
@@ -311,7 +312,7 @@ public partial class Scripttutorial : Script
                 listeRenfortParamedic.Clear();
             }
             // The station marker is removed only while it still shows on the minimap.
-            if (MarkerCaserne.IsOnMinimap) MarkerCaserne.Remove();
+            if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap) MarkerCaserne.Remove();
             if (listeVictimesMortes.Count != 0)
             {
                 for (int i = 0; i < listeVictimesMortes.Count; i++)
