@@ -23,6 +23,7 @@ public sealed class Session
 
     public static Session UK() => new Session("ScripttutorialUK");
     public static Session FR() => new Session("Scripttutorial");
+    public static Session Of(string language) => language == "UK" ? UK() : FR();
 
     public string Output => output.ToString();
 
@@ -52,7 +53,22 @@ public sealed class Session
         return Do("Return");
     }
 
-    public Blip CallBlip => GTA.Host.Blips.Single(b => b.IsFlashing || (int)b.Sprite == 436 || (int)b.Sprite == 380);
+    /// <summary>Available at the station, then a call forced with the + key; returns its blip.</summary>
+    public Blip Call()
+    {
+        if (!GTA.Host.Entities.OfType<Vehicle>().Any()) Do("NumPad1");
+        Do("Add", "wait 4000");
+        return GTA.Host.Blips.Last(b => b.Entity == null);
+    }
+
+    /// <summary>A call, a prop next to its blip, and the player on the spot.</summary>
+    public Blip OnScene()
+    {
+        Blip call = Call();
+        Place("prop", "prop_barrel_01a", call.Position + new Vector3(2, 0, 0));
+        GoTo(call.Position);
+        return call;
+    }
 
     public void NoError() => Assert.DoesNotContain("script error", Output);
 }

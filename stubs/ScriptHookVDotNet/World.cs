@@ -210,7 +210,7 @@ namespace GTA
     public sealed class WeaponCollection
     {
         internal readonly List<WeaponHash> Given = new List<WeaponHash>();
-        internal IEnumerable<string> Names => Given.Select(w => w.ToString());
+        public IEnumerable<string> Names => Given.Select(w => w.ToString());
 
         public void Give(WeaponHash weapon, int ammoCount, bool equipNow, bool isAmmoLoaded)
         {
