@@ -3,7 +3,8 @@
 // every Interval ms of game time and reads commands on standard input, one a line:
 //   a Keys name (F7, NumPad1, Return, ...)  key down then key up, also passed to the menus
 //   wait MS                                 let MS milliseconds of game time pass
-//   goto X Y Z                              the player (or the vehicle the player is in) moves there
+//   goto X Y Z                              the player (or the vehicle the player is in) moves there,
+//                                           the player's group with it
 //   prop MODEL X Y Z / ped MODEL X Y Z      world content that the map would hold there
 //   screen                                  print the last frame and the world
 using System;
@@ -49,6 +50,8 @@ public sealed class ExampleHost
                 Ped player = Host.Player;
                 if (player.CurrentVehicle != null) player.CurrentVehicle.Position = At(words, 1);
                 else player.Position = At(words, 1);
+                foreach (Ped member in Host.Entities.OfType<Ped>().Where(p => p.Group == Host.PlayerGroup && p != player && !p.IsInVehicle()))
+                    member.Position = At(words, 1).Around(8f);
                 break;
             case "prop": World.CreateProp(ModelOf(words[1]), At(words, 2), false, false); break;
             case "ped": World.CreatePed(ModelOf(words[1]), At(words, 2)); break;

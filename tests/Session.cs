@@ -25,6 +25,28 @@ public sealed class Session
     public static Session FR() => new Session("Scripttutorial");
     public static Session Of(string language) => language == "UK" ? UK() : FR();
 
+    /// <summary>The script run from a copy of the game folder whose ini has one line changed (or no ini at all).</summary>
+    public static Session WithIni(string language, string line, string changedTo)
+    {
+        string script = language == "UK" ? "ScripttutorialUK" : "Scripttutorial";
+        string ini = language == "UK" ? "configurationUK.ini" : "configurationFR.ini";
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "game", "scripts"))) dir = Path.GetDirectoryName(dir);
+        string copy = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"), "scripts");
+        Directory.CreateDirectory(copy);
+        foreach (string f in Directory.GetFiles(Path.Combine(dir, "game", "scripts"))) File.Copy(f, Path.Combine(copy, Path.GetFileName(f)));
+        string path = Path.Combine(copy, ini);
+        if (changedTo == null) File.Delete(path);
+        else File.WriteAllText(path, File.ReadAllText(path).Replace(line, changedTo));
+        return new Session(Path.Combine(copy, script + ".dll"), true);
+    }
+
+    Session(string dll, bool _)
+    {
+        GTA.Host.Out = output;
+        Host = new ExampleHost(dll);
+    }
+
     public string Output => output.ToString();
 
     public Session Do(params string[] commands)

@@ -26,6 +26,7 @@ public partial class ScripttutorialUK : Script
             ToucheForcerIntervention = Config.GetValue<Keys>("Configurations", "New intervention", Keys.Add);
             ToucheRefuserIntervention = Config.GetValue<Keys>("Configurations", "Refuse intervention", Keys.N);
             GPS = Config.GetValue<bool>("Configurations", "Activate GPS", false);
+            GPSCheck = GPS;
         }
         catch (Exception)
         {

@@ -63,6 +63,7 @@ public partial class Scripttutorial : Script
             ToucheRefuserIntervention = Config.GetValue("Configurations", "Refuser l'intervention", Keys.N);
 
             GPS = Config.GetValue("Configurations", "Activer GPS", false);
+            GPSCheck = GPS;
 
         }
         catch (Exception)

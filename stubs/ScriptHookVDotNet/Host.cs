@@ -31,6 +31,7 @@ namespace GTA
         /// <summary>Keys pressed since the menus last looked; MenuPool.ProcessMenus reads and empties it.</summary>
         public static readonly List<Keys> MenuKeys = new List<Keys>();
         public static Ped Player;
+        public const int PlayerGroup = 1;
         internal static string Subtitle;
         internal static int SubtitleEnd;
         internal static string FeedText = "";

@@ -12,16 +12,19 @@ namespace GTA.Native
         ADD_EXPLOSION = 1, ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, BEGIN_TEXT_COMMAND_THEFEED_POST, DRAW_RECT,
         END_TEXT_COMMAND_THEFEED_POST_MESSAGETEXT, END_TEXT_COMMAND_THEFEED_POST_TICKER, GET_BLIP_COORDS,
         GET_BLIP_INFO_ID_COORD, GET_CLOSEST_FIRE_POS, GET_ENTITY_COORDS, GET_HASH_KEY, GET_PED_GROUP_INDEX,
-        GIVE_PED_HELMET, REMOVE_SCRIPT_FIRE, SET_BLIP_CATEGORY, SET_BLIP_ROUTE, SET_BLIP_ROUTE_COLOUR,
+        REMOVE_SCRIPT_FIRE, SET_BLIP_ROUTE, SET_BLIP_ROUTE_COLOUR,
         SET_BLIP_SPRITE, SET_PED_AS_GROUP_LEADER, SET_PED_AS_GROUP_MEMBER, SET_PED_COMPONENT_VARIATION,
         SET_PED_DEFAULT_COMPONENT_VARIATION, SET_PED_RELATIONSHIP_GROUP_HASH, SET_PLAYER_MODEL,
-        SET_RELATIONSHIP_BETWEEN_GROUPS, START_SCRIPT_FIRE, STOP_ENTITY_FIRE, TASK_START_SCENARIO_IN_PLACE,
+        START_SCRIPT_FIRE, STOP_ENTITY_FIRE, TASK_START_SCENARIO_IN_PLACE,
         _SET_NOTIFICATION_TEXT_ENTRY = BEGIN_TEXT_COMMAND_THEFEED_POST,
         _ADD_TEXT_COMPONENT_STRING = ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME,
         _SET_NOTIFICATION_MESSAGE = END_TEXT_COMMAND_THEFEED_POST_MESSAGETEXT,
         _DRAW_NOTIFICATION = END_TEXT_COMMAND_THEFEED_POST_TICKER,
-        /// <summary>The value one script writes as a number where the other names it.</summary>
+        // The values one script writes as a number where the other names the native.
         RENDER_SCRIPT_CAMS = 569060033405794044,
+        GIVE_PED_HELMET = 0x54C7C4A94367717E,
+        SET_RELATIONSHIP_BETWEEN_GROUPS = 0xBF25EB89375A37AD,
+        SET_BLIP_CATEGORY = 0xDF735600A4696DAF,
     }
 
     public class InputArgument
@@ -72,7 +75,8 @@ namespace GTA.Native
             switch (hash)
             {
                 case Hash.GET_HASH_KEY: return Model.Joaat((string)a[0].Value);
-                case Hash.GET_PED_GROUP_INDEX: return a[0].Entity != null ? 1 : 0;
+                case Hash.GET_PED_GROUP_INDEX: return a[0].Entity == Host.Player ? Host.PlayerGroup : 0;
+                case Hash.SET_PED_AS_GROUP_MEMBER: if (a[0].Entity is Ped member) member.Group = a[1].Int; return null;
                 case Hash.GET_ENTITY_COORDS: return a[0].Entity?.Position ?? default(Vector3);
                 case Hash.GET_BLIP_COORDS:
                 case Hash.GET_BLIP_INFO_ID_COORD: return a[0].Blip?.Position ?? default(Vector3);
@@ -99,9 +103,10 @@ namespace GTA.Native
                     return null;
                 case Hash.ADD_EXPLOSION:
                     {
+                        // The scripts' explosions are small (type 3): peds within 4 m of it die.
                         Vector3 at = At(a, 0);
-                        float radius = a[4].Float;
-                        Host.Print("explosion", "at " + at + ", radius " + radius);
+                        const float radius = 4f;
+                        Host.Print("explosion", "at " + at);
                         foreach (Ped p in Host.Entities.OfType<Ped>().Where(p => !p.IsInvincible && !p.IsDead && p.Position.DistanceTo(at) <= radius).ToList())
                         {
                             p.Health = 0;

@@ -70,7 +70,7 @@ namespace GTA
 
         public Blip AddBlip() => new Blip(this, default(Vector3), true);
 
-        public virtual string Describe() => string.Format("{0} {1} {2} at {3}{4}{5}", GetType().Name.ToLowerInvariant(), Handle, ModelName, Position, IsDead ? ", dead" : "", IsOnFire ? ", burning" : "");
+        public virtual string Describe() => string.Format("{0} {1} {2} at {3}{4}{5}", GetType().Name.ToLowerInvariant(), Handle, ModelName, Position, IsDead ? ", dead" : "", this is Prop && IsOnFire ? ", burning" : "");
     }
 
     public sealed class Prop : Entity
@@ -92,6 +92,8 @@ namespace GTA
         /// <summary>What the ped is doing, as its last task left it (printed by screen).</summary>
         public string Activity { get; internal set; } = "";
         public bool HasHelmet { get; internal set; }
+        /// <summary>The group SET_PED_AS_GROUP_MEMBER put the ped in (Host.PlayerGroup: it follows the player).</summary>
+        public int Group { get; internal set; }
         public readonly SortedDictionary<int, int> Components = new SortedDictionary<int, int>();
         public bool IsGettingIntoAVehicle => false;
         public bool IsShooting => false;
