@@ -83,13 +83,28 @@ public sealed class Session
         return GTA.Host.Blips.Last(b => b.Entity == null);
     }
 
-    /// <summary>A call, a prop next to its blip, and the player on the spot.</summary>
-    public Blip OnScene()
+    /// <summary>A call, a prop next to its blip (and a bystander by it, if asked), and the player on the spot.</summary>
+    public Blip OnScene(float propX = 2, float propY = 0, bool bystander = false)
     {
         Blip call = Call();
-        Place("prop", "prop_barrel_01a", call.Position + new Vector3(2, 0, 0));
+        Place("prop", "prop_barrel_01a", call.Position + new Vector3(propX, propY, 0));
+        if (bystander) Place("ped", "a_m_y_bystander", call.Position + new Vector3(propX + 1, propY, 0));
         GoTo(call.Position);
         return call;
+    }
+
+    /// <summary>In the open menu, Down until the item starting with that text is selected (menus keep their selection).</summary>
+    public Session Select(string item)
+    {
+        for (int i = 0; i < 6 && !Screen().Contains("  > " + item); i++) Do("Down");
+        return this;
+    }
+
+    /// <summary>On the selected list item, Right until it shows that value.</summary>
+    public Session Choose(string value)
+    {
+        for (int i = 0; i < 4 && !Screen().Contains("< " + value + " >"); i++) Do("Right");
+        return this;
     }
 
     public void NoError() => Assert.DoesNotContain("script error", Output);

@@ -177,6 +177,8 @@ public partial class ScripttutorialUK : Script
         PositionVictimeFixe = false;
         policeRonde = false;
         policeConduit = false;
+        pompierConduit = false;
+        paramedicConduit = false;
         PompierRenfortVaAuFeu = false;
         refusPolice = false;
         refusPompier = false;

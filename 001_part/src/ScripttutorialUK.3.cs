@@ -326,6 +326,8 @@ public partial class ScripttutorialUK : Script
                     paramedicSoigne = false;
                     policeRonde = false;
                     policeConduit = false;
+                    pompierConduit = false;
+                    paramedicConduit = false;
                     NombrePoliciersRenfort = 0;
                     DemandeRenforts = false;
                     refusPolice = false;
@@ -407,8 +409,8 @@ public partial class ScripttutorialUK : Script
                         }
                         listeRenfortParamedic.Clear();
                     }
-                    // Only NombreVictimes entries are deleted; the victim list is not cleared
-                    // here.
+                    // The deleted victims leave the list and the count, so the next call starts
+                    // with none.
                     if (NombreVictimes != 0)
                     {
                         for (int Index = 0; Index < NombreVictimes; Index++)
@@ -416,6 +418,8 @@ public partial class ScripttutorialUK : Script
                             listeVictimesMortes[Index].Delete();
                             listeVictimesMortes[Index].MarkAsNoLongerNeeded();
                         }
+                        listeVictimesMortes.Clear();
+                        NombreVictimes = 0;
                     }
                 }
                 else if (AlaCaserne == false)

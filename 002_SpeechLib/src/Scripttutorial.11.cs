@@ -146,7 +146,7 @@ public partial class Scripttutorial : Script
             demandePolice = renfortPolice = false;
             demandePompier = renfortPompier = false;
             demandeParamedic = renfortParamedic = false;
-            DemandeRenfortsPoliceSpawn = DemandeRenfortsPompierSpawn = DemandeRenfortsParamedicSpawn = PoliceSurPlace = PompierRenfortSurPlace = PompierVaAuFeu = ParamedicSurPlace = paramedicSoigne = ParamedicVaALaVictime = PositionVictimeFixe = policeRonde = policeConduit = PompierRenfortVaAuFeu = false;
+            DemandeRenfortsPoliceSpawn = DemandeRenfortsPompierSpawn = DemandeRenfortsParamedicSpawn = PoliceSurPlace = PompierRenfortSurPlace = PompierVaAuFeu = ParamedicSurPlace = paramedicSoigne = ParamedicVaALaVictime = PositionVictimeFixe = policeRonde = policeConduit = pompierConduit = paramedicConduit = PompierRenfortVaAuFeu = false;
             refusPolice = refusPompier = refusParamedic = false;
             DemandeRenforts = false;
             MissionDavis = false;

@@ -379,6 +379,8 @@ public partial class Scripttutorial : Script
                     paramedicSoigne = false;
                     policeRonde = false;
                     policeConduit = false;
+                    pompierConduit = false;
+                    paramedicConduit = false;
                     // The police reinforcement counter goes back to 0 along with the flags that
                     // track it.
                     NombrePoliciersRenfort = 0;
@@ -457,9 +459,8 @@ public partial class Scripttutorial : Script
                         listeRenfortParamedic.Clear();
                     }
 
-                    // Only the first NombreVictimes entries are deleted, so listeVictimesMortes
-                    // must hold at least that many. Neither the list nor the counter is reset in
-                    // this method.
+                    // The first NombreVictimes entries are deleted, so listeVictimesMortes must hold
+                    // at least that many; then the list and the counter start again from empty.
                     if (NombreVictimes != 0)
                     {
                         for (int i = 0; i < NombreVictimes; i++) //Suppression des victimes mortes
@@ -467,6 +468,8 @@ public partial class Scripttutorial : Script
                             listeVictimesMortes[i].Delete();
                             listeVictimesMortes[i].MarkAsNoLongerNeeded();
                         }
+                        listeVictimesMortes.Clear();
+                        NombreVictimes = 0;
                     }
                 }
 

@@ -33,7 +33,8 @@ namespace GTA
         public Vector3 Rotation { get; set; }
         public bool IsOnFire => Host.Fires.Any(f => f.Position.DistanceTo(Position) < 2f);
 
-        public virtual Vector3 Position { get => position; set => position = value; }
+        /// <summary>As in the game, a deleted entity reads as being at the origin.</summary>
+        public virtual Vector3 Position { get => deleted ? default(Vector3) : position; set => position = value; }
 
         public Vector3 ForwardVector
         {
@@ -116,7 +117,7 @@ namespace GTA
 
         public override Vector3 Position
         {
-            get => CurrentVehicle != null ? CurrentVehicle.Position : base.Position;
+            get => CurrentVehicle != null && Exists() ? CurrentVehicle.Position : base.Position;
             set { CurrentVehicle?.Unseat(this); base.Position = value; }
         }
 
@@ -197,7 +198,11 @@ namespace GTA
         public void WanderAround(Vector3 position, float radius) { ped.Activity = "wandering"; }
         public void LeaveVehicle() { ped.CurrentVehicle?.Unseat(ped); }
         public void EnterVehicle(Vehicle vehicle, VehicleSeat seat) => vehicle.Seat(ped, seat);
-        public void ShootAt(Vector3 position, int duration, FiringPattern pattern) { ped.Activity = "spraying at " + position; }
+        public void ShootAt(Vector3 position, int duration, FiringPattern pattern)
+        {
+            ped.Activity = "spraying at " + position;
+            Host.Print("ped shoots", ped.ModelName + " " + ped.Handle + " at " + position);
+        }
         public void PlayAnimation(string dictionary, string name, float speed, int duration, bool lastAnimation, float playbackRate) { ped.Activity = "animation " + name; }
 
         /// <summary>The vehicle arrives at once, with everyone in it.</summary>
