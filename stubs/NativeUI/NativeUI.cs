@@ -22,10 +22,9 @@ namespace NativeUI
     {
         public enum BadgeStyle { None, Alert, Clothes }
 
-        public UIMenuItem(string text, string description = "") { Text = text; Description = description; }
+        public UIMenuItem(string text, string description = "") { Text = text; }
 
         public string Text { get; set; }
-        public string Description { get; set; }
         public BadgeStyle LeftBadge { get; private set; }
 
         public void SetLeftBadge(BadgeStyle badge) { LeftBadge = badge; }

@@ -72,7 +72,7 @@ namespace GTA
     {
         public UIText(string caption, Point position, float scale, Color color, Font font, bool centered)
         {
-            Caption = caption; Position = position; Scale = scale; Color = color; Font = font; Centered = centered;
+            Caption = caption; Position = position; Scale = scale; Color = color; Font = font;
         }
 
         public string Caption { get; set; }
@@ -80,7 +80,6 @@ namespace GTA
         public float Scale { get; set; }
         public Color Color { get; set; }
         public Font Font { get; set; }
-        public bool Centered { get; set; }
         public bool Shadow { get; set; }
         public bool Enabled { get; set; } = true;
 

@@ -30,7 +30,6 @@ namespace GTA
         public bool IsInvincible { get; set; }
         public bool IsFireProof { get; set; }
         public float Heading { get; set; }
-        public Vector3 Rotation { get; set; }
         public bool IsOnFire => Host.Fires.Any(f => f.Position.DistanceTo(Position) < 2f);
 
         /// <summary>As in the game, a deleted entity reads as being at the origin.</summary>
@@ -291,7 +290,7 @@ namespace GTA
         public static Prop CreateProp(Model model, Vector3 position, bool dynamic, bool placeOnGround) => new Prop(model, position);
 
         public static Prop CreateProp(Model model, Vector3 position, Vector3 rotation, bool dynamic, bool placeOnGround) =>
-            new Prop(model, position) { Rotation = rotation };
+            new Prop(model, position);
 
         public static float GetDistance(Vector3 a, Vector3 b) => a.DistanceTo(b);
 
