@@ -13,38 +13,34 @@ public sealed class Session
     public readonly ExampleHost Host;
     readonly StringWriter output = new StringWriter();
 
-    public Session(string script)
+    Session(string dll)
     {
         GTA.Host.Out = output;
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "game", "scripts"))) dir = Path.GetDirectoryName(dir);
-        Host = new ExampleHost(Path.Combine(dir, "game", "scripts", script + ".dll"));
+        Host = new ExampleHost(dll);
     }
 
-    public static Session UK() => new Session("ScripttutorialUK");
-    public static Session FR() => new Session("Scripttutorial");
-    public static Session Of(string language) => language == "UK" ? UK() : FR();
+    static string Script(string language) => language == "UK" ? "ScripttutorialUK" : "Scripttutorial";
+
+    /// <summary>The game folder's scripts/, as the build lays it out at the root of the checkout.</summary>
+    static string Scripts()
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "game", "scripts"))) dir = Path.GetDirectoryName(dir);
+        return Path.Combine(dir, "game", "scripts");
+    }
+
+    public static Session Of(string language) => new Session(Path.Combine(Scripts(), Script(language) + ".dll"));
 
     /// <summary>The script run from a copy of the game folder whose ini has one line changed (or no ini at all).</summary>
     public static Session WithIni(string language, string line, string changedTo)
     {
-        string script = language == "UK" ? "ScripttutorialUK" : "Scripttutorial";
-        string ini = language == "UK" ? "configurationUK.ini" : "configurationFR.ini";
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "game", "scripts"))) dir = Path.GetDirectoryName(dir);
         string copy = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"), "scripts");
         Directory.CreateDirectory(copy);
-        foreach (string f in Directory.GetFiles(Path.Combine(dir, "game", "scripts"))) File.Copy(f, Path.Combine(copy, Path.GetFileName(f)));
-        string path = Path.Combine(copy, ini);
-        if (changedTo == null) File.Delete(path);
-        else File.WriteAllText(path, File.ReadAllText(path).Replace(line, changedTo));
-        return new Session(Path.Combine(copy, script + ".dll"), true);
-    }
-
-    Session(string dll, bool _)
-    {
-        GTA.Host.Out = output;
-        Host = new ExampleHost(dll);
+        foreach (string f in Directory.GetFiles(Scripts())) File.Copy(f, Path.Combine(copy, Path.GetFileName(f)));
+        string ini = Path.Combine(copy, language == "UK" ? "configurationUK.ini" : "configurationFR.ini");
+        if (changedTo == null) File.Delete(ini);
+        else File.WriteAllText(ini, File.ReadAllText(ini).Replace(line, changedTo));
+        return new Session(Path.Combine(copy, Script(language) + ".dll"));
     }
 
     public string Output => output.ToString();

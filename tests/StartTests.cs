@@ -3,21 +3,11 @@ using Xunit;
 
 public class StartTests
 {
-    [Fact]
-    public void UKScriptSwitchesOnAsAFiremanAtDavis()
+    [Theory, InlineData("UK", "Press NUMPad 1 to activate missions"), InlineData("FR", "Appuyez sur PAVNum 1 pour activer les missions")]
+    public void EachScriptReadingItsIniSwitchesOnAsAFiremanAtDavis(string language, string subtitle)
     {
-        var s = Session.UK().SwitchOn();
-        Assert.Contains("subtitle: Press NUMPad 1 to activate missions", s.Output);
-        Assert.Equal(PedHash.Fireman01SMY, (PedHash)Host.Player.Model.Hash);
-        Assert.Equal("(215.95, -1640.54, 29.62)", Host.Player.Position.ToString());
-        s.NoError();
-    }
-
-    [Fact]
-    public void FrenchScriptSwitchesOnAsAFiremanAtDavis()
-    {
-        var s = Session.FR().SwitchOn();
-        Assert.Contains("subtitle: Appuyez sur PAVNum 1 pour activer les missions", s.Output);
+        var s = Session.Of(language).SwitchOn();
+        Assert.Contains("subtitle: " + subtitle, s.Output);
         Assert.Equal(PedHash.Fireman01SMY, (PedHash)Host.Player.Model.Hash);
         Assert.Equal("(215.95, -1640.54, 29.62)", Host.Player.Position.ToString());
         s.NoError();
