@@ -127,7 +127,8 @@ namespace GTA
         }
 
         public override string Describe() => base.Describe() + (CurrentVehicle != null ? ", in vehicle " + CurrentVehicle.Handle : "")
-            + (HasHelmet ? ", helmet" : "") + (Activity.Length > 0 ? ", " + Activity : "");
+            + (HasHelmet ? ", helmet" : "") + (Weapons.Given.Count > 0 ? ", weapons [" + string.Join(" ", Weapons.Names) + "]" : "")
+            + (Activity.Length > 0 ? ", " + Activity : "");
     }
 
     public sealed class Vehicle : Entity
