@@ -123,4 +123,17 @@ public class ReinforcementTests
         Assert.All(Crew("Paramedic01SMM"), p => Assert.Equal("wandering", p.Activity));
         s.NoError();
     }
+
+    [Theory, InlineData("UK"), InlineData("FR")]
+    public void AVictimTreatedAfterTheCallEndedIsNoErrorAtTheStation(string language)
+    {
+        var s = Request(OnScene(language), "Medic");
+        CloseCallAndReturn(s);
+        Ped victim = Crew("a_m_y_bystander").Single();
+        s.Do("wait 25000");
+        Assert.False(victim.Exists());
+        s.GoTo(Host.Blips.Last().Position).Do("NumPad6", "NumPad6");
+        Assert.Equal(2, s.Output.Split('\n').Count(l => l.EndsWith(T(language, "Status update : | AVAILABLE", "Mise à jour du statut : | DISPONIBLE"))));
+        s.NoError();
+    }
 }

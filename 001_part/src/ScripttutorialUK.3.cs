@@ -409,11 +409,11 @@ public partial class ScripttutorialUK : Script
                         }
                         listeRenfortParamedic.Clear();
                     }
-                    // The deleted victims leave the list and the count, so the next call starts
-                    // with none.
+                    // The victims still listed are deleted (one treated after the call ended has
+                    // already left the list); then the list and the count start again from empty.
                     if (NombreVictimes != 0)
                     {
-                        for (int Index = 0; Index < NombreVictimes; Index++)
+                        for (int Index = 0; Index < listeVictimesMortes.Count; Index++)
                         {
                             listeVictimesMortes[Index].Delete();
                             listeVictimesMortes[Index].MarkAsNoLongerNeeded();

@@ -459,11 +459,11 @@ public partial class Scripttutorial : Script
                         listeRenfortParamedic.Clear();
                     }
 
-                    // The first NombreVictimes entries are deleted, so listeVictimesMortes must hold
-                    // at least that many; then the list and the counter start again from empty.
+                    // The victims still listed are deleted (one treated after the call ended has
+                    // already left the list); then the list and the counter start again from empty.
                     if (NombreVictimes != 0)
                     {
-                        for (int i = 0; i < NombreVictimes; i++) //Suppression des victimes mortes
+                        for (int i = 0; i < listeVictimesMortes.Count; i++) //Suppression des victimes mortes
                         {
                             listeVictimesMortes[i].Delete();
                             listeVictimesMortes[i].MarkAsNoLongerNeeded();
