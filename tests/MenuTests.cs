@@ -1,12 +1,11 @@
 using System.Linq;
 using GTA;
 using Xunit;
+using static Session;
 
 /// <summary>Jobs 8, 9 and 11: equipment menu, configuration menu (GPS, teammates) and cones; both scripts.</summary>
 public class MenuTests
 {
-    static string T(string language, string uk, string fr) => language == "UK" ? uk : fr;
-
     [Theory, InlineData("UK"), InlineData("FR")]
     public void EquipmentCheckboxesPutOnHelmetAirBottleAndThermalCamera(string language)
     {

@@ -1,12 +1,11 @@
 using System.Linq;
 using GTA;
 using Xunit;
+using static Session;
 
 /// <summary>Job 10: reinforcements (police, fire engine, paramedics) and victims; both scripts.</summary>
 public class ReinforcementTests
 {
-    static string T(string language, string uk, string fr) => language == "UK" ? uk : fr;
-
     /// <summary>On scene (status ON SITE), with a prop 6 m from the call and a bystander by it.</summary>
     static Session OnScene(string language)
     {
@@ -18,10 +17,10 @@ public class ReinforcementTests
     /// <summary>Reinforcements menu, that kind chosen, OK, menus closed, then the 8 s the request takes.</summary>
     static Session Request(Session s, string kind = "Police")
     {
-        bool uk = s.Output.Contains("Press NUMPad 1");
-        s.Do("Multiply").Select(uk ? "Reinforcements menu" : "Menu des renforts").Do("Return");
-        string value = kind == "Police" ? kind : uk ? (kind == "Fire" ? "Firefighters" : "Paramedics") : (kind == "Fire" ? "Pompiers" : "Ambulance");
-        return s.Select(uk ? "Reinforcements" : "Renforts").Choose(value).Select(uk ? "OK" : "Ok").Do("Return", "Back", "Back", "wait 9000");
+        string l = s.Language;
+        s.Do("Multiply").Select(T(l, "Reinforcements menu", "Menu des renforts")).Do("Return");
+        string value = kind == "Police" ? kind : kind == "Fire" ? T(l, "Firefighters", "Pompiers") : T(l, "Paramedics", "Ambulance");
+        return s.Select(T(l, "Reinforcements", "Renforts")).Choose(value).Select(T(l, "OK", "Ok")).Do("Return", "Back", "Back", "wait 9000");
     }
 
     static Ped[] Crew(string model) => Host.Entities.OfType<Ped>().Where(p => p.ModelName == model && p != Host.Player).ToArray();

@@ -11,13 +11,18 @@ using Xunit;
 public sealed class Session
 {
     public readonly ExampleHost Host;
+    public readonly string Language;
     readonly StringWriter output = new StringWriter();
 
-    Session(string dll)
+    Session(string language, string dll)
     {
+        Language = language;
         GTA.Host.Out = output;
         Host = new ExampleHost(dll);
     }
+
+    /// <summary>The UK script's text or the French one's.</summary>
+    public static string T(string language, string uk, string fr) => language == "UK" ? uk : fr;
 
     static string Script(string language) => language == "UK" ? "ScripttutorialUK" : "Scripttutorial";
 
@@ -29,7 +34,7 @@ public sealed class Session
         return Path.Combine(dir, "game", "scripts");
     }
 
-    public static Session Of(string language) => new Session(Path.Combine(Scripts(), Script(language) + ".dll"));
+    public static Session Of(string language) => new Session(language, Path.Combine(Scripts(), Script(language) + ".dll"));
 
     /// <summary>The script run from a copy of the game folder whose ini has one line changed (or no ini at all).</summary>
     public static Session WithIni(string language, string line, string changedTo)
@@ -40,7 +45,7 @@ public sealed class Session
         string ini = Path.Combine(copy, language == "UK" ? "configurationUK.ini" : "configurationFR.ini");
         if (changedTo == null) File.Delete(ini);
         else File.WriteAllText(ini, File.ReadAllText(ini).Replace(line, changedTo));
-        return new Session(Path.Combine(copy, Script(language) + ".dll"));
+        return new Session(language, Path.Combine(copy, Script(language) + ".dll"));
     }
 
     public string Output => output.ToString();
