@@ -116,7 +116,7 @@ public class DutyTests
         var s = Session.Of(language).SwitchOn();
         s.Call();
         s.Do("NumPad2", "NumPad3");
-        Assert.Contains(T(language, "subtitle: Impossible to be ON SITE now", "subtitle: Impossible de revenir en statut SUR LES LIEUX pour le moment"), s.Output);
+        Assert.Contains(T(language, "subtitle: You are too far of the intervention area", "subtitle: Vous êtes trop loin de la zone d'intervention"), s.Output);
         Assert.DoesNotContain(T(language, "| ON SITE", "| SUR LES LIEUX"), s.Output);
     }
 

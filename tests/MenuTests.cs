@@ -42,10 +42,14 @@ public class MenuTests
         Assert.True(call.ShowRoute);
     }
 
+    /// <summary>Configuration menu: 2 teammates, OK, menus closed.</summary>
+    static Session TwoTeammates(Session s) =>
+        s.Do("Multiply", "Down", "Down", "Down", "Down", "Return", "Down", "Left", "Left", "Left", "Down", "Return", "Back", "Back", "wait 20");
+
     [Theory, InlineData("UK"), InlineData("FR")]
     public void TeammatesSpawnEquippedAndSprayTheFireOnScene(string language)
     {
-        var s = Session.Of(language).SwitchOn().Do("NumPad1", "Multiply", "Down", "Down", "Down", "Down", "Return", "Down", "Left", "Left", "Left", "Down", "Return", "Back", "Back", "wait 20");
+        var s = TwoTeammates(Session.Of(language).SwitchOn().Do("NumPad1"));
         Ped[] team = Host.Entities.OfType<Ped>().Where(p => p != Host.Player).ToArray();
         Assert.Equal(2, team.Length);
         Assert.All(team, p => Assert.True(p.HasHelmet && p.Weapons.Names.Contains("FireExtinguisher") && p.CurrentBlip.Color == BlipColor.Green));
@@ -53,6 +57,14 @@ public class MenuTests
         s.OnScene();
         s.Do("wait 100");
         Assert.Contains(team, p => p.Activity.StartsWith("spraying at"));
+        s.NoError();
+    }
+
+    [Theory, InlineData("UK"), InlineData("FR")]
+    public void TeammatesThatCannotBeMadeAreNoError(string language)
+    {
+        var s = TwoTeammates(Session.Of(language).SwitchOn().Do("NumPad1").FillPedPool());
+        Assert.DoesNotContain(Host.Entities, e => e.ModelName == "Fireman01SMY" && e != Host.Player);
         s.NoError();
     }
 

@@ -78,6 +78,26 @@ public class ReinforcementTests
         Assert.Empty(Crew("Cop01SMY"));
     }
 
+    [Fact]
+    public void APoliceCarWhoseCrewCannotBeMadeIsNoError()
+    {
+        var s = Request(OnScene("UK").FillPedPool());
+        Assert.Contains("Police DONE", s.Output);
+        Assert.Empty(Crew("Cop01SMY"));
+        s.NoError();
+    }
+
+    [Fact]
+    public void APoliceCrewOfOneStillDrivesAwayAfterTheCall()
+    {
+        var s = Request(OnScene("UK"));
+        foreach (Ped cop in Crew("Cop01SMY").Skip(1)) cop.Health = 0;
+        CloseCallAndReturn(s);
+        Assert.Contains("subtitle: Police leave places", s.Output);
+        Assert.Equal("driving", Crew("Cop01SMY").Single().Activity);
+        s.NoError();
+    }
+
     [Theory, InlineData("UK"), InlineData("FR")]
     public void ASecondUnitOfTheSameKindIsRefused(string language)
     {

@@ -94,6 +94,10 @@ public sealed class Session
         return call;
     }
 
+    /// <summary>Bystanders far from everything until the game's ped pool is full: no ped can be made then.</summary>
+    public Session FillPedPool() =>
+        Do(Enumerable.Repeat("ped a_m_y_bystander -2000 0 0", GTA.Host.PedPool - GTA.Host.Entities.OfType<Ped>().Count()).ToArray());
+
     /// <summary>In the open menu, Down until the item starting with that text is selected (menus keep their selection).</summary>
     public Session Select(string item)
     {

@@ -424,9 +424,9 @@ public partial class ScripttutorialUK : Script
 
             listeRenfortParamedic.Clear();
         }
-        // Checking IsOnMinimap avoids removing the station marker when it has already been
+        // Checking Exists avoids removing the station marker when it has already been
         // removed.
-        if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap == true)
+        if (MarkerCaserne != null && MarkerCaserne.Exists())
         {
             MarkerCaserne.Remove();
         }

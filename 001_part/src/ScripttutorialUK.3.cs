@@ -70,13 +70,13 @@ public partial class ScripttutorialUK : Script
                 // The player joins the reinforcement firefighter group; relationship 0 is then set
                 // both ways with each allied group, since every call sets only one direction.
                 Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, Game.Player.Character, groupePompierRenfort);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupePompier);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePolicier, Game.Player.Character);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupePolicier);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, Game.Player.Character);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupePompierRenfort);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupeParamedic, Game.Player.Character);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupeParamedic);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePompier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePolicier, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePolicier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupeParamedic, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupeParamedic);
                 Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, groupePolicier);
                 Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePolicier, groupePompier);
                 Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, groupePompierRenfort);
@@ -132,9 +132,9 @@ public partial class ScripttutorialUK : Script
             }
             // This is a separate if, not an else-if, so while statut is 1 and a signal allows
             // going on route, the "already"/"impossible" subtitles are decided after statut has
-            // just become 2 in the block above; the else-if branch below is reached only when
-            // statut is 2.
-            if (statut != 2 && NumPad2 == true)
+            // just become 2 in the block above; the else-if branch below is reached when statut
+            // is 1 with no signal.
+            if (statut != 1 && statut != 2 && NumPad2 == true)
             {
                 UI.ShowSubtitle("~r~Impossible to be ~y~ON ROUTE ~r~now");
             }
@@ -155,7 +155,7 @@ public partial class ScripttutorialUK : Script
             {
                 UI.ShowSubtitle("~r~You are already ~y~ON SITE");
             }
-            else if (statut != 3 && NumPad3 == true)
+            else if (statut != 2 && NumPad3 == true)
             {
                 UI.ShowSubtitle("~r~Impossible to be ~y~ON SITE ~r~now");
             }
@@ -566,21 +566,19 @@ public partial class ScripttutorialUK : Script
                     Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, ped);
                     Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, ped, groupePompier);
                     nouveauPompier.Task.ClearAllImmediately();
+                    Function.Call((Hash)0x54C7C4A94367717E, nouveauPompier.Handle, 16384, 1, 1);
+                    nouveauPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
+                    nouveauPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
+                    nouveauPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);
+                    nouveauPompier.CanSwitchWeapons = true;
+                    nouveauPompier.CanBeTargetted = true;
+                    nouveauPompier.NeverLeavesGroup = true;
+                    nouveauPompier.IsFireProof = true;
+                    nouveauPompier.AddBlip();
+                    nouveauPompier.CurrentBlip.IsFriendly = true;
+                    nouveauPompier.CurrentBlip.Scale = .5f;
+                    nouveauPompier.CurrentBlip.Color = BlipColor.Green;
                 }
-                // This native is called on every loop pass, even when the null/Exists check above
-                // failed, so it and the lines below rely on CreatePed having returned a ped.
-                Function.Call((Hash)0x54C7C4A94367717E, nouveauPompier.Handle, 16384, 1, 1);
-                nouveauPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
-                nouveauPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
-                nouveauPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);
-                nouveauPompier.CanSwitchWeapons = true;
-                nouveauPompier.CanBeTargetted = true;
-                nouveauPompier.NeverLeavesGroup = true;
-                nouveauPompier.IsFireProof = true;
-                nouveauPompier.AddBlip();
-                nouveauPompier.CurrentBlip.IsFriendly = true;
-                nouveauPompier.CurrentBlip.Scale = .5f;
-                nouveauPompier.CurrentBlip.Color = BlipColor.Green;
             }
         }
         // Set even when the model is not loaded or is not a ped and nothing was spawned, so

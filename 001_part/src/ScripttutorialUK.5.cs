@@ -81,17 +81,17 @@ using SpeechLib;
 						RenfortPolice.NeverLeavesGroup = true;
 						RenfortPolice.Armor = 150;
 						RenfortPolice.SetIntoVehicle(VoiturePoliceRenfort, VehicleSeat.Driver);
-						// RenfortPoliceConducteur keeps its previous value if this ped fails to
-						// spawn, and the DriveTo call below uses it.
-						RenfortPoliceConducteur = VoiturePoliceRenfort.GetPedOnSeat(VehicleSeat.Driver); //Get the driver for the veh
                     }
+					// Read from this unit's car even when the driver failed to spawn: the seat is
+					// then empty and no ped is given the DriveTo below.
+					RenfortPoliceConducteur = VoiturePoliceRenfort.GetPedOnSeat(VehicleSeat.Driver); //Get the driver for the veh
                     // Group relationships are set one way per call, so both directions are set to
                     // make the player's crew and the officers treat each other the same way.
                     Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompier, groupePolicier);
 					Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePolicier, groupePompier);
 					// DriveTo takes the radius before the speed: the unit stops within 10 m of the
 					// marker and drives at 20.
-					RenfortPoliceConducteur.Task.DriveTo(VoiturePoliceRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
+					RenfortPoliceConducteur?.Task.DriveTo(VoiturePoliceRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
 					// Clearing demandePolice stops a second car from spawning on the next call;
 					// renfortPolice marks a unit as en route for RenfortsPoliceEnRoute.
 					demandePolice = false;
@@ -166,13 +166,13 @@ using SpeechLib;
 						RenfortPompier.CurrentBlip.IsFriendly = true;
 						RenfortPompier.CurrentBlip.Scale = 0.5f;
 						RenfortPompier.CurrentBlip.Color = BlipColor.Green;
-						RenfortPompierConducteur = CamionPompierRenfort.GetPedOnSeat(VehicleSeat.Driver); //Get the driver for the veh
 					}
+					RenfortPompierConducteur = CamionPompierRenfort.GetPedOnSeat(VehicleSeat.Driver); //Get the driver for the veh
 					// Both directions are set so the backup crew and the player's group treat each
 					// other the same way.
 					Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompier, groupePompierRenfort); //Pompiers renfort aimés du joueur
 					Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompierRenfort, groupePompier);
-					RenfortPompierConducteur.Task.DriveTo(CamionPompierRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
+					RenfortPompierConducteur?.Task.DriveTo(CamionPompierRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
 					demandePompier = false;
 					renfortPompier = true;
 					voix.Speak("Fire engine request completed. A unit goes to your intervention.", SpeechVoiceSpeakFlags.SVSFlagsAsync);
@@ -234,11 +234,11 @@ using SpeechLib;
 						RenfortParamedic.NeverLeavesGroup = true;
 						RenfortParamedic.Armor = 150;
 						RenfortParamedic.SetIntoVehicle(AmbulanceRenfort, VehicleSeat.Driver);
-						RenfortParamedicConducteur = AmbulanceRenfort.GetPedOnSeat(VehicleSeat.Driver); //Get the driver for the veh
 					}
+				RenfortParamedicConducteur = AmbulanceRenfort.GetPedOnSeat(VehicleSeat.Driver); //Get the driver for the veh
 				Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompier, groupeParamedic);
 				Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupeParamedic, groupePompier);
-				RenfortParamedicConducteur.Task.DriveTo(AmbulanceRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
+				RenfortParamedicConducteur?.Task.DriveTo(AmbulanceRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
 				voix.Speak("Paramedics request completed. A unit goes to your intervention.", SpeechVoiceSpeakFlags.SVSFlagsAsync);
 				Function.Call(Hash._SET_NOTIFICATION_TEXT_ENTRY, "STRING");
 				Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, "~y~Paramedics ~g~~h~DONE");

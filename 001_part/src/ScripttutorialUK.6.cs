@@ -642,6 +642,15 @@ public partial class ScripttutorialUK : GTA.Script
             if (InterDivers) { InterDivers = false; }
             if (InterBatimentLac) { InterBatimentLac = false; }
             if (InterMagasinSandyShores) { InterMagasinSandyShores = false; }
+            if (Inter24Sept) { Inter24Sept = false; }
+            if (InterBungalow) { InterBungalow = false; }
+            if (InterLogement) { InterLogement = false; }
+            if (InterDivers2) { InterDivers2 = false; }
+            if (InterGarage) { InterGarage = false; }
+            if (InterDivers3) { InterDivers3 = false; }
+            if (InterPalettes) { InterPalettes = false; }
+            if (InterBarbecue) { InterBarbecue = false; }
+            if (InterCaravane) { InterCaravane = false; }
         }
 
         if (CaserneSelection == 6)
@@ -657,8 +666,8 @@ public partial class ScripttutorialUK : GTA.Script
             if (InterDiversZancudo) { InterDiversZancudo = false; }
         }
 
-        // The marker is removed only while it shows on the minimap.
-        if (MarkerIntervention.IsOnMinimap)
+        // The marker is removed only while it still exists.
+        if (MarkerIntervention.Exists())
         {
             MarkerIntervention.Remove();
         }

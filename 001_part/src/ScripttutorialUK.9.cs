@@ -453,14 +453,14 @@ public partial class ScripttutorialUK: Script
 
                 UI.Notify("~r~Intervention refused", true);
 
-                // The markers are removed only if they are on the minimap, which avoids removing a
+                // The markers are removed only if they exist, which avoids removing a
                 // blip that is not there.
-                if (MarkerIntervention.IsOnMinimap)
+                if (MarkerIntervention.Exists())
                 {
                     MarkerIntervention.Remove();
                 }
 
-                if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap)
+                if (MarkerCaserne != null && MarkerCaserne.Exists())
                 {
                     MarkerCaserne.Remove();
                 }

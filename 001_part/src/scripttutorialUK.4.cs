@@ -20,7 +20,7 @@ public partial class ScripttutorialUK : Script
 			int num;
 			if (listePompier.Count != 0)
 			{
-				for (num = 0; num < listePompier.Count; num++)
+				for (num = listePompier.Count - 1; num >= 0; num--)
 				{
 					if (listePompier[num].IsDead)
 					{
@@ -39,7 +39,7 @@ public partial class ScripttutorialUK : Script
 			};
 			if (listeRenfortPolice.Count != 0)
 			{
-				for (num = 0; num < listeRenfortPolice.Count; num++)
+				for (num = listeRenfortPolice.Count - 1; num >= 0; num--)
 				{
 					if (listeRenfortPolice[num].IsDead)
 					{
@@ -52,7 +52,7 @@ public partial class ScripttutorialUK : Script
 			}
 			if (listeRenfortPompier.Count != 0)
 			{
-				for (num = 0; num < listeRenfortPompier.Count; num++)
+				for (num = listeRenfortPompier.Count - 1; num >= 0; num--)
 				{
 					if (listeRenfortPompier[num].IsDead)
 					{
@@ -65,7 +65,7 @@ public partial class ScripttutorialUK : Script
 			}
 			if (listeRenfortParamedic.Count != 0)
 			{
-				for (num = 0; num < listeRenfortParamedic.Count; num++)
+				for (num = listeRenfortParamedic.Count - 1; num >= 0; num--)
 				{
 					if (listeRenfortParamedic[num].IsDead)
 					{
@@ -78,7 +78,7 @@ public partial class ScripttutorialUK : Script
 			}
 			if (listeVehiculePolice.Count != 0)
 			{
-				for (num = 0; num < listeVehiculePolice.Count; num++)
+				for (num = listeVehiculePolice.Count - 1; num >= 0; num--)
 				{
 					// A vehicle counts as wrecked at 5 health or less, not only at 0.
 					if (listeVehiculePolice[num].Health <= 5)
@@ -92,7 +92,7 @@ public partial class ScripttutorialUK : Script
 			}
 			if (listeVehiculePompier.Count != 0)
 			{
-				for (num = 0; num < listeVehiculePompier.Count; num++)
+				for (num = listeVehiculePompier.Count - 1; num >= 0; num--)
 				{
 					if (listeVehiculePompier[num].Health <= 5)
 					{
@@ -105,7 +105,7 @@ public partial class ScripttutorialUK : Script
 			}
 			if (listeVehiculeParamedic.Count != 0)
 			{
-				for (num = 0; num < listeVehiculeParamedic.Count; num++)
+				for (num = listeVehiculeParamedic.Count - 1; num >= 0; num--)
 				{
 					if (listeVehiculeParamedic[num].Health <= 5)
 					{
@@ -208,7 +208,7 @@ public partial class ScripttutorialUK : Script
 					{
 						NombrePoliciersRenfort = 0;
 					}
-					if (!policeConduit && VoiturePoliceRenfort.PassengerCount != 0)
+					if (!policeConduit && (VoiturePoliceRenfort.PassengerCount != 0 || NombrePoliciersRenfort != 0))
 					{
 						if (NombrePoliciersRenfort != 0)
 						{
@@ -274,12 +274,14 @@ public partial class ScripttutorialUK : Script
 										current2.ShootRate = 100;
 										current2.Task.ShootAt(result2, 3000, FiringPattern.FullAuto);
 										PompierRenfortVaAuFeu = false;
+										continue;
 									}
 								}
 								// This runs whether or not a fire was found. While PompierRonde is
-								// false, each tick replaces any RunTo with WanderAround within 10
-								// m of the marker.
-								if (!PompierRonde)
+								// false, WanderAround within 10 m of the marker is given once no
+								// firefighter is running to a fire and this one is not spraying,
+								// so it does not replace a RunTo or a ShootAt.
+								if (!PompierRonde && !PompierRenfortVaAuFeu && !current2.IsShooting)
 								{
 									current2.Task.WanderAround(MarkerIntervention.Position, 10f);
 									PompierRonde = true;
@@ -309,7 +311,7 @@ public partial class ScripttutorialUK : Script
 					{
 						NombrePompiersRenfort = 0;
 					}
-					if (!pompierConduit && CamionPompierRenfort.PassengerCount != 0)
+					if (!pompierConduit && (CamionPompierRenfort.PassengerCount != 0 || NombrePompiersRenfort != 0))
 					{
 						if (NombrePompiersRenfort != 0)
 						{
@@ -415,7 +417,7 @@ public partial class ScripttutorialUK : Script
 					{
 						NombreAmbulanciersRenfort = 0;
 					}
-					if (!paramedicConduit && AmbulanceRenfort.PassengerCount != 0)
+					if (!paramedicConduit && (AmbulanceRenfort.PassengerCount != 0 || NombreAmbulanciersRenfort != 0))
 					{
 						if (NombreAmbulanciersRenfort != 0)
 						{

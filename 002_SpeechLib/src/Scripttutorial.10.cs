@@ -388,12 +388,12 @@ public partial class Scripttutorial : GTA.Script
             timerNouvelleInterventionAttente = Game.GameTime + timerNouvelleInterventionInterval;
             timerNouvelleInterventionActive = true;
             UI.Notify("~r~Intervention refusée", true);
-            // The markers are removed only if they are on the minimap.
-            if (MarkerIntervention.IsOnMinimap)
+            // The markers are removed only if they still exist.
+            if (MarkerIntervention.Exists())
             {
                 MarkerIntervention.Remove();
             }
-            if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap)
+            if (MarkerCaserne != null && MarkerCaserne.Exists())
             {
                 MarkerCaserne.Remove();
             }

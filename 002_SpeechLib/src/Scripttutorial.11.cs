@@ -311,8 +311,8 @@ public partial class Scripttutorial : Script
                 }
                 listeRenfortParamedic.Clear();
             }
-            // The station marker is removed only while it still shows on the minimap.
-            if (MarkerCaserne != null && MarkerCaserne.IsOnMinimap) MarkerCaserne.Remove();
+            // The station marker is removed only while it still exists.
+            if (MarkerCaserne != null && MarkerCaserne.Exists()) MarkerCaserne.Remove();
             if (listeVictimesMortes.Count != 0)
             {
                 for (int i = 0; i < listeVictimesMortes.Count; i++)

@@ -80,13 +80,13 @@ public partial class Scripttutorial : Script
                 // both ways. Level 0 is used for every pair, so the player and all service groups
                 // treat each other the same way.
                 Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, Game.Player.Character, groupePompierRenfort);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupePompier);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePolicier, Game.Player.Character); //suivi des personnages en fonction des groupes
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupePolicier);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, Game.Player.Character);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupePompierRenfort);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupeParamedic, Game.Player.Character);
-                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, Game.Player.Character, groupeParamedic);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePompier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePolicier, groupePompierRenfort); //suivi des personnages en fonction des groupes
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePolicier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupeParamedic, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompierRenfort, groupeParamedic);
                 Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, groupePolicier);
                 Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePolicier, groupePompier);
                 Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, groupePompierRenfort);
@@ -146,7 +146,7 @@ public partial class Scripttutorial : Script
                 UI.ShowSubtitle("~r~Vous êtes déjà en statut ~y~PARTI");
             }
 
-            else if (statut != 2 && NumPad2)
+            else if (statut != 1 && statut != 2 && NumPad2)
             {
                 UI.ShowSubtitle("~r~Impossible de revenir en statut ~y~PARTI~r~ pour le moment");
             }
@@ -173,7 +173,7 @@ public partial class Scripttutorial : Script
                 UI.ShowSubtitle("~r~Vous êtes déjà en statut ~y~SUR LES LIEUX");
             }
 
-            else if (statut != 3 && NumPad3)
+            else if (statut != 2 && NumPad3)
             {
                 UI.ShowSubtitle("~r~Impossible de revenir en statut ~y~SUR LES LIEUX~r~ pour le moment");
             }
@@ -643,24 +643,24 @@ public partial class Scripttutorial : Script
                         Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, joueur);
                         Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, joueur, groupePompier);
                         nouveauPompier.Task.ClearAllImmediately();
+
+                        Function.Call((Hash)0x54C7C4A94367717E, nouveauPompier.Handle, 16384, 1, 1);
+                        nouveauPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
+                        nouveauPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
+                        nouveauPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);
+                        nouveauPompier.CanSwitchWeapons = true;
+                        nouveauPompier.CanBeTargetted = true;
+                        // NeverLeavesGroup keeps teammates following the player, and IsFireProof lets
+                        // them work inside fires.
+                        nouveauPompier.NeverLeavesGroup = true;
+                        nouveauPompier.IsFireProof = true;
+
+                        // The small green friendly blip marks teammates on the map.
+                        nouveauPompier.AddBlip();
+                        nouveauPompier.CurrentBlip.IsFriendly = true;
+                        nouveauPompier.CurrentBlip.Scale = 0.5f;
+                        nouveauPompier.CurrentBlip.Color = BlipColor.Green;
                     }
-
-                    Function.Call((Hash)0x54C7C4A94367717E, nouveauPompier.Handle, 16384, 1, 1);
-                    nouveauPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
-                    nouveauPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
-                    nouveauPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);
-                    nouveauPompier.CanSwitchWeapons = true;
-                    nouveauPompier.CanBeTargetted = true;
-                    // NeverLeavesGroup keeps teammates following the player, and IsFireProof lets
-                    // them work inside fires.
-                    nouveauPompier.NeverLeavesGroup = true;
-                    nouveauPompier.IsFireProof = true;
-
-                    // The small green friendly blip marks teammates on the map.
-                    nouveauPompier.AddBlip();
-                    nouveauPompier.CurrentBlip.IsFriendly = true;
-                    nouveauPompier.CurrentBlip.Scale = 0.5f;
-                    nouveauPompier.CurrentBlip.Color = BlipColor.Green;
                 }
             }
         }

@@ -24,7 +24,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pompiers MORTS ********************************
             if (listePompier.Count != 0)
             {
-                for (int ppmort = 0; ppmort < listePompier.Count; ppmort++)
+                for (int ppmort = listePompier.Count - 1; ppmort >= 0; ppmort--)
                 {
                     if (listePompier[ppmort].IsDead == true)
                     {
@@ -52,7 +52,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pour renforts POLICE MORTS ********************************
             if (listeRenfortPolice.Count != 0)
             {
-                for (int pomort = 0; pomort < listeRenfortPolice.Count; pomort++)
+                for (int pomort = listeRenfortPolice.Count - 1; pomort >= 0; pomort--)
                 {
                     if (listeRenfortPolice[pomort].IsDead == true)
                     {
@@ -68,7 +68,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pour renforts POMPIERS MORTS ********************************
             if (listeRenfortPompier.Count != 0)
             {
-                for (int ppmort = 0; ppmort < listeRenfortPompier.Count; ppmort++)
+                for (int ppmort = listeRenfortPompier.Count - 1; ppmort >= 0; ppmort--)
                 {
                     if (listeRenfortPompier[ppmort].IsDead == true)
                     {
@@ -84,7 +84,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pour renforts PARAMEDIC MORTS ********************************
             if (listeRenfortParamedic.Count != 0)
             {
-                for (int ppmort = 0; ppmort < listeRenfortParamedic.Count; ppmort++)
+                for (int ppmort = listeRenfortParamedic.Count - 1; ppmort >= 0; ppmort--)
                 {
                     if (listeRenfortParamedic[ppmort].IsDead == true)
                     {
@@ -100,7 +100,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pour renforts VEHICULE POLICE MORTS ********************************
             if (listeVehiculePolice.Count != 0)
             {
-                for (int pomort = 0; pomort < listeVehiculePolice.Count; pomort++)
+                for (int pomort = listeVehiculePolice.Count - 1; pomort >= 0; pomort--)
                 {
                     // A vehicle counts as destroyed at 5 health or below, not only at 0.
                     if (listeVehiculePolice[pomort].Health <= 5)
@@ -117,7 +117,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pour renforts VEHICULE POMPIERS MORTS ********************************
             if (listeVehiculePompier.Count != 0)
             {
-                for (int ppmort = 0; ppmort < listeVehiculePompier.Count; ppmort++)
+                for (int ppmort = listeVehiculePompier.Count - 1; ppmort >= 0; ppmort--)
                 {
                     if (listeVehiculePompier[ppmort].Health <= 5)
                     {
@@ -133,7 +133,7 @@ public partial class Scripttutorial : GTA.Script
             //****************************** suppression liste pour renforts VEHICULE PARAMEDIC MORTS ********************************
             if (listeVehiculeParamedic.Count != 0)
             {
-                for (int ppmort = 0; ppmort < listeVehiculeParamedic.Count; ppmort++)
+                for (int ppmort = listeVehiculeParamedic.Count - 1; ppmort >= 0; ppmort--)
                 {
                     if (listeVehiculeParamedic[ppmort].Health <= 5)
                     {
@@ -268,7 +268,7 @@ public partial class Scripttutorial : GTA.Script
                         NombrePoliciersRenfort = 0;
                     }
 
-                    if (policeConduit == false && VoiturePoliceRenfort.PassengerCount != 0)
+                    if (policeConduit == false && (VoiturePoliceRenfort.PassengerCount != 0 || NombrePoliciersRenfort != 0))
                     {
                         if (NombrePoliciersRenfort != 0)
                         {
@@ -354,14 +354,17 @@ public partial class Scripttutorial : GTA.Script
                                                 RenfortPompier.ShootRate = 100;
                                                 RenfortPompier.Task.ShootAt(FeuActif, 3000, FiringPattern.FullAuto);
                                                 PompierRenfortVaAuFeu = false;
+                                                continue;
                                             }
                                         }
                                     }
                                 }
 
                                 // Backup firefighters patrol a tighter 10 m radius than police and
-                                // paramedics (50 m). The flag makes the order a one-off.
-                                if (PompierRonde == false)
+                                // paramedics (50 m). The flag makes the order a one-off; it waits
+                                // while a firefighter runs to a fire or sprays, so it does not
+                                // replace that order.
+                                if (PompierRonde == false && PompierRenfortVaAuFeu == false && RenfortPompier.IsShooting == false)
                                 {
                                     RenfortPompier.Task.WanderAround(MarkerIntervention.Position, 10f);
                                     PompierRonde = true;
@@ -397,7 +400,7 @@ public partial class Scripttutorial : GTA.Script
                         NombrePompiersRenfort = 0;
                     }
 
-                    if (pompierConduit == false && CamionPompierRenfort.PassengerCount != 0)
+                    if (pompierConduit == false && (CamionPompierRenfort.PassengerCount != 0 || NombrePompiersRenfort != 0))
                     {
                         if (NombrePompiersRenfort != 0)
                         {
@@ -528,7 +531,7 @@ public partial class Scripttutorial : GTA.Script
                         NombreAmbulanciersRenfort = 0;
                     }
 
-                    if (paramedicConduit == false && AmbulanceRenfort.PassengerCount != 0)
+                    if (paramedicConduit == false && (AmbulanceRenfort.PassengerCount != 0 || NombreAmbulanciersRenfort != 0))
                     {
                         if (NombreAmbulanciersRenfort != 0)
                         {

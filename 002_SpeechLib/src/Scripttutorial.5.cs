@@ -107,12 +107,12 @@ public partial class Scripttutorial : Script
                     RenfortPolice.NeverLeavesGroup = true;
                     RenfortPolice.Armor = 150;
                     // The driver is created last and placed explicitly in the driver seat.
-                    // RenfortPoliceConducteur is then read back from that seat and is the ped that
-                    // receives the drive task.
                     RenfortPolice.SetIntoVehicle(VoiturePoliceRenfort, VehicleSeat.Driver);
-                    RenfortPoliceConducteur = VoiturePoliceRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 }
+                // RenfortPoliceConducteur is then read back from that seat and is the ped that
+                // receives the drive task; none when the driver failed to spawn.
+                RenfortPoliceConducteur = VoiturePoliceRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 //relation
                 Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompier, groupePolicier);
@@ -124,7 +124,7 @@ public partial class Scripttutorial : Script
                 const int DRIVINGMODE_PLOUGHTHROUGH = 786468;
                 // The DriveTo arguments are the target, a stopping range of 10 and a speed of 20,
                 // using the DRIVINGMODE_PLOUGHTHROUGH flags.
-                RenfortPoliceConducteur.Task.DriveTo(VoiturePoliceRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
+                RenfortPoliceConducteur?.Task.DriveTo(VoiturePoliceRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
                 //autorisation de refaire une demande
                 demandePolice = false;
                 renfortPolice = true;
@@ -219,9 +219,9 @@ public partial class Scripttutorial : Script
                     RenfortPompier.CurrentBlip.IsFriendly = true;
                     RenfortPompier.CurrentBlip.Scale = 0.5f;
                     RenfortPompier.CurrentBlip.Color = (BlipColor)2;
-                    RenfortPompierConducteur = CamionPompierRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 }
+                RenfortPompierConducteur = CamionPompierRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 //relation
                 Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompier, groupePompierRenfort);
@@ -230,7 +230,7 @@ public partial class Scripttutorial : Script
                 Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompierRenfort, groupePompier);
 
                 const int DRIVINGMODE_PLOUGHTHROUGH = 786468;
-                RenfortPompierConducteur.Task.DriveTo(CamionPompierRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
+                RenfortPompierConducteur?.Task.DriveTo(CamionPompierRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
                 //autorisation de refaire une demande
                 demandePompier = false;
                 renfortPompier = true;
@@ -312,8 +312,8 @@ public partial class Scripttutorial : Script
                     RenfortParamedic.NeverLeavesGroup = true;
                     RenfortParamedic.Armor = 150;
                     RenfortParamedic.SetIntoVehicle(AmbulanceRenfort, VehicleSeat.Driver);
-                    RenfortParamedicConducteur = AmbulanceRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
                 }
+                RenfortParamedicConducteur = AmbulanceRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 //relation
                 Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompier, groupeParamedic);
@@ -321,7 +321,7 @@ public partial class Scripttutorial : Script
                 Function.Call((Hash)0xBF25EB89375A37AD, 2, groupeParamedic, groupePompier);
 
                 const int DRIVINGMODE_PLOUGHTHROUGH = 786468;
-                RenfortParamedicConducteur.Task.DriveTo(AmbulanceRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
+                RenfortParamedicConducteur?.Task.DriveTo(AmbulanceRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
 
 
                 //voix

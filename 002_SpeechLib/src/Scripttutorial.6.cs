@@ -775,6 +775,15 @@ public partial class Scripttutorial : Script
             if (InterDivers == true) { InterDivers = false; }
             if (InterBatimentLac == true) { InterBatimentLac = false; }
             if (InterMagasinSandyShores == true) { InterMagasinSandyShores = false; }
+            if (Inter24Sept == true) { Inter24Sept = false; }
+            if (InterBungalow == true) { InterBungalow = false; }
+            if (InterLogement == true) { InterLogement = false; }
+            if (InterDivers2 == true) { InterDivers2 = false; }
+            if (InterGarage == true) { InterGarage = false; }
+            if (InterDivers3 == true) { InterDivers3 = false; }
+            if (InterPalettes == true) { InterPalettes = false; }
+            if (InterBarbecue == true) { InterBarbecue = false; }
+            if (InterCaravane == true) { InterCaravane = false; }
         }
 
 
@@ -793,8 +802,8 @@ public partial class Scripttutorial : Script
         }
 
 
-        // The marker is removed only while it is shown on the minimap.
-        if (MarkerIntervention.IsOnMinimap)
+        // The marker is removed only while it still exists.
+        if (MarkerIntervention.Exists())
         {
             MarkerIntervention.Remove();
         }

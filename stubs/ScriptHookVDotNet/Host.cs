@@ -32,6 +32,8 @@ namespace GTA
         public static readonly List<Keys> MenuKeys = new List<Keys>();
         public static Ped Player;
         public const int PlayerGroup = 1;
+        /// <summary>How many peds, the player included, the world holds at most.</summary>
+        public const int PedPool = 256;
         internal static string Subtitle;
         internal static int SubtitleEnd;
         internal static string FeedText = "";

@@ -248,7 +248,6 @@ namespace GTA
         public bool IsFriendly { get; set; }
         public bool ShowRoute { get; set; }
         public Vector3 Position { get => Entity != null ? Entity.Position : position; set => position = value; }
-        public bool IsOnMinimap => Exists();
 
         public bool Exists() => Handle != 0 && Host.Blips.Contains(this);
 
@@ -284,7 +283,9 @@ namespace GTA
 
         public static Blip CreateBlip(Vector3 position) => new Blip(null, position, true);
 
-        public static Ped CreatePed(Model model, Vector3 position, float heading = 0f) => new Ped(model, position, heading, true);
+        /// <summary>As in the game, the ped pool has a fixed size: when it is full, no ped is made and null is returned.</summary>
+        public static Ped CreatePed(Model model, Vector3 position, float heading = 0f) =>
+            Host.Entities.OfType<Ped>().Count() < Host.PedPool ? new Ped(model, position, heading, true) : null;
 
         public static Vehicle CreateVehicle(Model model, Vector3 position, float heading = 0f) => new Vehicle(model, position, heading);
 
