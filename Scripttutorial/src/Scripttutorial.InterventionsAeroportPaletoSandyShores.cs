@@ -2,9 +2,6 @@ using GTA;
 using GTA.Math;
 using GTA.Native;
 using NativeUI;
-using GHV = GTA.Native.Hash;
-using Nav = GTA.Native.Function;
-using IA = GTA.Native.InputArgument;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -23,7 +20,7 @@ public partial class Scripttutorial : Script
             MarkerIntervention = World.CreateBlip(new Vector3(FeuClub.X, FeuClub.Y, FeuClub.Z));
             // Sprite 436, flashing and red form the marker style shared by every method in this
             // file. Change all of them together to keep the markers alike.
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -37,7 +34,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterFeuStationService2 == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuStationService2.X, FeuStationService2.Y, FeuStationService2.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -153,7 +150,7 @@ public partial class Scripttutorial : Script
             // The blip is created after all the props and is placed at FeuAeroport, not at the
             // fuselage position.
             MarkerIntervention = World.CreateBlip(new Vector3(FeuAeroport.X, FeuAeroport.Y, FeuAeroport.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -166,7 +163,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterBroussaillePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeBroussaillePaleto.X, FeuDeBroussaillePaleto.Y, FeuDeBroussaillePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -179,7 +176,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterCabanonPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeCabanonPaleto.X, FeuDeCabanonPaleto.Y, FeuDeCabanonPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -192,7 +189,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterStandCoursePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeStandCoursePaleto.X, FeuDeStandCoursePaleto.Y, FeuDeStandCoursePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -205,7 +202,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterPalettesPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDePalettesPaleto.X, FeuDePalettesPaleto.Y, FeuDePalettesPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -218,7 +215,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterBatimentGarePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeBatimentGarePaleto.X, FeuDeBatimentGarePaleto.Y, FeuDeBatimentGarePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -231,7 +228,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterCasseAutoPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeCasseAutoPaleto.X, FeuDeCasseAutoPaleto.Y, FeuDeCasseAutoPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -244,7 +241,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterCotagePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeCotagePaleto.X, FeuDeCotagePaleto.Y, FeuDeCotagePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -257,7 +254,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterGaragePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeGaragePaleto.X, FeuDeGaragePaleto.Y, FeuDeGaragePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -270,7 +267,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterGrangePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeGrangePaleto.X, FeuDeGrangePaleto.Y, FeuDeGrangePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -283,7 +280,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterMaisonPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeMaisonPaleto.X, FeuDeMaisonPaleto.Y, FeuDeMaisonPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -296,7 +293,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterMaterielAgricolPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeMaterielAgricolPaleto.X, FeuDeMaterielAgricolPaleto.Y, FeuDeMaterielAgricolPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -309,7 +306,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterScieriePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeScieriePaleto.X, FeuDeScieriePaleto.Y, FeuDeScieriePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -322,7 +319,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterStandNourriturePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeStandNourriturePaleto.X, FeuDeStandNourriturePaleto.Y, FeuDeStandNourriturePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -335,7 +332,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterPontonPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDePontonPaleto.X, FeuDePontonPaleto.Y, FeuDePontonPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -348,7 +345,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterStationServicePaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeStationServicePaleto.X, FeuDeStationServicePaleto.Y, FeuDeStationServicePaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -362,7 +359,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterStockBoisPaleto == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDeStockageBoisPaleto.X, FeuDeStockageBoisPaleto.Y, FeuDeStockageBoisPaleto.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -375,7 +372,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterElementsConstruction == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuElementsConstruction.X, FeuElementsConstruction.Y, FeuElementsConstruction.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -388,7 +385,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterHotel == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuHotel.X, FeuHotel.Y, FeuHotel.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -401,7 +398,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterDivers == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDivers.X, FeuDivers.Y, FeuDivers.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -414,7 +411,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterBatimentLac == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuBatimentLac.X, FeuBatimentLac.Y, FeuBatimentLac.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -427,7 +424,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterMagasinSandyShores == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuMagasinSandyShores.X, FeuMagasinSandyShores.Y, FeuMagasinSandyShores.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -440,7 +437,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && Inter24Sept == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(Feu24Sept.X, Feu24Sept.Y, Feu24Sept.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -453,7 +450,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterBungalow == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuBungalow.X, FeuBungalow.Y, FeuBungalow.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -466,7 +463,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterLogement == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuLogement.X, FeuLogement.Y, FeuLogement.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -479,7 +476,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterDivers2 == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDivers2.X, FeuDivers2.Y, FeuDivers2.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -492,7 +489,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterGarage == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuGarage.X, FeuGarage.Y, FeuGarage.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -505,7 +502,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterDivers3 == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuDivers3.X, FeuDivers3.Y, FeuDivers3.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -519,7 +516,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterPalettes == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuPalettes.X, FeuPalettes.Y, FeuPalettes.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -532,7 +529,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterBarbecue == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuBarbecue.X, FeuBarbecue.Y, FeuBarbecue.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -546,7 +543,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterCaravane == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuCaravane.X, FeuCaravane.Y, FeuCaravane.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }
@@ -560,7 +557,7 @@ public partial class Scripttutorial : Script
         if (Modeperso == true && statut == 1 && InterGenerateur == true)
         {
             MarkerIntervention = World.CreateBlip(new Vector3(FeuGenerateur.X, FeuGenerateur.Y, FeuGenerateur.Z));
-            Nav.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
+            Function.Call(Hash.SET_BLIP_SPRITE, MarkerIntervention, 436);
             MarkerIntervention.IsFlashing = true;
             MarkerIntervention.Color = BlipColor.Red;
         }

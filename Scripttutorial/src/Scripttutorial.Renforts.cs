@@ -42,8 +42,8 @@ public partial class Scripttutorial : Script
                 VoiturePoliceRenfort.LightsOn = true;
                 VoiturePoliceRenfort.SirenActive = true;
                 VoiturePoliceRenfort.AddBlip();
-                VoiturePoliceRenfort.CurrentBlip.Sprite = (BlipSprite)56;
-                VoiturePoliceRenfort.CurrentBlip.Color = (BlipColor)3;
+                VoiturePoliceRenfort.CurrentBlip.Sprite = BlipSprite.PoliceCar;
+                VoiturePoliceRenfort.CurrentBlip.Color = BlipColor.Blue;
                 VoiturePoliceRenfort.CurrentBlip.Scale = 0.8f;
                 VoiturePoliceRenfort.EngineCanDegrade = false;
                 listeVehiculePolice.Add(VoiturePoliceRenfort);
@@ -65,9 +65,9 @@ public partial class Scripttutorial : Script
                             Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, RenfortPolice, groupePolicier);
                             Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, RenfortPolice, groupePolicier);
                             RenfortPolice.AddBlip();
-                            RenfortPolice.CurrentBlip.Sprite = (BlipSprite)58;
+                            RenfortPolice.CurrentBlip.Sprite = BlipSprite.PolicePlayer;
 							RenfortPolice.CurrentBlip.Scale = 0.5f;
-                            RenfortPolice.CurrentBlip.Color = (BlipColor)3;
+                            RenfortPolice.CurrentBlip.Color = BlipColor.Blue;
                             RenfortPolice.CurrentBlip.IsFriendly = true;
 
                             RenfortPolice.Weapons.Give(WeaponHash.Nightstick, -1, false, true);
@@ -95,9 +95,9 @@ public partial class Scripttutorial : Script
                     Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, RenfortPolice, groupePolicier);
                     Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, RenfortPolice, groupePolicier);
                     RenfortPolice.AddBlip();
-                    RenfortPolice.CurrentBlip.Sprite = (BlipSprite) 58;
+                    RenfortPolice.CurrentBlip.Sprite = BlipSprite.PolicePlayer;
                     RenfortPolice.CurrentBlip.Scale = 0.5f;
-                    RenfortPolice.CurrentBlip.Color = (BlipColor) 3;
+                    RenfortPolice.CurrentBlip.Color = BlipColor.Blue;
                     RenfortPolice.CurrentBlip.IsFriendly = true;
 
                     RenfortPolice.Weapons.Give(WeaponHash.Nightstick, -1, false, true);
@@ -115,16 +115,15 @@ public partial class Scripttutorial : Script
                 RenfortPoliceConducteur = VoiturePoliceRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 //relation
-                Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompier, groupePolicier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompier, groupePolicier);
                 // The relationship is set in both directions because each group's attitude toward
                 // the other is stored separately. Setting only one side would leave the other at
                 // its default.
-                Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePolicier, groupePompier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePolicier, groupePompier);
 
-                const int DRIVINGMODE_PLOUGHTHROUGH = 786468;
                 // The DriveTo arguments are the target, a stopping range of 10 and a speed of 20,
-                // using the DRIVINGMODE_PLOUGHTHROUGH flags.
-                RenfortPoliceConducteur?.Task.DriveTo(VoiturePoliceRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
+                // using the AvoidTraffic driving style.
+                RenfortPoliceConducteur?.Task.DriveTo(VoiturePoliceRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
                 //autorisation de refaire une demande
                 demandePolice = false;
                 renfortPolice = true;
@@ -160,8 +159,8 @@ public partial class Scripttutorial : Script
                 CamionPompierRenfort.LightsOn = true;
                 CamionPompierRenfort.SirenActive = true;
                 CamionPompierRenfort.AddBlip();
-                CamionPompierRenfort.CurrentBlip.Sprite = (BlipSprite)225;
-                CamionPompierRenfort.CurrentBlip.Color = (BlipColor)66;
+                CamionPompierRenfort.CurrentBlip.Sprite = BlipSprite.PersonalVehicleCar;
+                CamionPompierRenfort.CurrentBlip.Color = BlipColor.Yellow;
                 CamionPompierRenfort.CurrentBlip.Scale = 0.8f;
                 CamionPompierRenfort.EngineCanDegrade = false;
                 listeVehiculePompier.Add(CamionPompierRenfort);
@@ -179,7 +178,7 @@ public partial class Scripttutorial : Script
                             listeRenfortPompier.Add(RenfortPompier);
                             Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, RenfortPompier, groupePompierRenfort);
                             Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, RenfortPompier, groupePompierRenfort);
-                            Function.Call((Hash)0x54C7C4A94367717E, RenfortPompier.Handle, 0x4000, 1, 1);
+                            Function.Call(Hash.GIVE_PED_HELMET, RenfortPompier.Handle, 0x4000, 1, 1);
                             RenfortPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
                             RenfortPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
                             RenfortPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);
@@ -190,7 +189,7 @@ public partial class Scripttutorial : Script
                             RenfortPompier.AddBlip();
                             RenfortPompier.CurrentBlip.IsFriendly = true;
                             RenfortPompier.CurrentBlip.Scale = 0.5f;
-                            RenfortPompier.CurrentBlip.Color = (BlipColor)2;
+                            RenfortPompier.CurrentBlip.Color = BlipColor.Green;
                         }
                     }
 
@@ -205,7 +204,7 @@ public partial class Scripttutorial : Script
                     listeRenfortPompier.Add(RenfortPompier);
                     Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, RenfortPompier, groupePompierRenfort);
                     Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, RenfortPompier, groupePompierRenfort);
-                    Function.Call((Hash)0x54C7C4A94367717E, RenfortPompier.Handle, 0x4000, 1, 1);
+                    Function.Call(Hash.GIVE_PED_HELMET, RenfortPompier.Handle, 0x4000, 1, 1);
                     RenfortPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
                     RenfortPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
                     RenfortPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);
@@ -218,19 +217,18 @@ public partial class Scripttutorial : Script
                     RenfortPompier.AddBlip();
                     RenfortPompier.CurrentBlip.IsFriendly = true;
                     RenfortPompier.CurrentBlip.Scale = 0.5f;
-                    RenfortPompier.CurrentBlip.Color = (BlipColor)2;
+                    RenfortPompier.CurrentBlip.Color = BlipColor.Green;
 
                 }
                 RenfortPompierConducteur = CamionPompierRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 //relation
-                Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompier, groupePompierRenfort);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompier, groupePompierRenfort);
                 // Both directions are set, as for the police, between the player's group and
                 // groupePompierRenfort.
-                Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompierRenfort, groupePompier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompierRenfort, groupePompier);
 
-                const int DRIVINGMODE_PLOUGHTHROUGH = 786468;
-                RenfortPompierConducteur?.Task.DriveTo(CamionPompierRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
+                RenfortPompierConducteur?.Task.DriveTo(CamionPompierRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
                 //autorisation de refaire une demande
                 demandePompier = false;
                 renfortPompier = true;
@@ -265,8 +263,8 @@ public partial class Scripttutorial : Script
                 AmbulanceRenfort.LightsOn = true;
                 AmbulanceRenfort.SirenActive = true;
                 AmbulanceRenfort.AddBlip();
-                AmbulanceRenfort.CurrentBlip.Sprite = (BlipSprite)61;
-                AmbulanceRenfort.CurrentBlip.Color = (BlipColor)0;
+                AmbulanceRenfort.CurrentBlip.Sprite = BlipSprite.Hospital;
+                AmbulanceRenfort.CurrentBlip.Color = BlipColor.White;
                 AmbulanceRenfort.CurrentBlip.Scale = 0.8f;
                 AmbulanceRenfort.EngineCanDegrade = false;
                 listeVehiculeParamedic.Add(AmbulanceRenfort);
@@ -285,9 +283,9 @@ public partial class Scripttutorial : Script
                     Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, RenfortParamedic, groupeParamedic);
                     Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, RenfortParamedic, groupeParamedic);
                     RenfortParamedic.AddBlip();
-                    RenfortParamedic.CurrentBlip.Sprite = (BlipSprite)61;
+                    RenfortParamedic.CurrentBlip.Sprite = BlipSprite.Hospital;
                     RenfortParamedic.CurrentBlip.Scale = 0.5f;
-                    RenfortParamedic.CurrentBlip.Color = (BlipColor)0;
+                    RenfortParamedic.CurrentBlip.Color = BlipColor.White;
                     RenfortParamedic.CurrentBlip.IsFriendly = true;
                     RenfortParamedic.NeverLeavesGroup = true;
                     RenfortParamedic.Armor = 150;
@@ -302,13 +300,13 @@ public partial class Scripttutorial : Script
                     Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, RenfortParamedic, groupeParamedic);
                     Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, RenfortParamedic, groupeParamedic);
                     RenfortParamedic.AddBlip();
-                    RenfortParamedic.CurrentBlip.Sprite = (BlipSprite)61;
+                    RenfortParamedic.CurrentBlip.Sprite = BlipSprite.Hospital;
                     RenfortParamedic.CurrentBlip.Scale = 0.5f;
-                    RenfortParamedic.CurrentBlip.Color = (BlipColor)0;
+                    RenfortParamedic.CurrentBlip.Color = BlipColor.White;
                     RenfortParamedic.CurrentBlip.IsFriendly = true;
-                    // Only the ambulance driver gets a ped driving style. The value is the same as
-                    // the DRIVINGMODE_PLOUGHTHROUGH constant used for DriveTo.
-                    RenfortParamedic.DrivingStyle = (GTA.DrivingStyle)786468;
+                    // Only the ambulance driver gets a ped driving style: the same
+                    // AvoidTraffic style as used for DriveTo.
+                    RenfortParamedic.DrivingStyle = DrivingStyle.AvoidTraffic;
                     RenfortParamedic.NeverLeavesGroup = true;
                     RenfortParamedic.Armor = 150;
                     RenfortParamedic.SetIntoVehicle(AmbulanceRenfort, VehicleSeat.Driver);
@@ -316,12 +314,11 @@ public partial class Scripttutorial : Script
                 RenfortParamedicConducteur = AmbulanceRenfort.GetPedOnSeat(VehicleSeat.Driver); // -1
 
                 //relation
-                Function.Call((Hash)0xBF25EB89375A37AD, 2, groupePompier, groupeParamedic);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupePompier, groupeParamedic);
                 // Both directions are set between the player's group and groupeParamedic.
-                Function.Call((Hash)0xBF25EB89375A37AD, 2, groupeParamedic, groupePompier);
+                Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 2, groupeParamedic, groupePompier);
 
-                const int DRIVINGMODE_PLOUGHTHROUGH = 786468;
-                RenfortParamedicConducteur?.Task.DriveTo(AmbulanceRenfort, MarkerIntervention.Position, 10f, 20f, DRIVINGMODE_PLOUGHTHROUGH);
+                RenfortParamedicConducteur?.Task.DriveTo(AmbulanceRenfort, MarkerIntervention.Position, 10f, 20f, (int)DrivingStyle.AvoidTraffic);
 
 
                 //voix
@@ -574,7 +571,7 @@ public partial class Scripttutorial : Script
                 Victime = ped;
                 Victime.AddBlip();
                 Victime.CurrentBlip.Color = BlipColor.White;
-                Function.Call((Hash)0xDF735600A4696DAF, Victime.CurrentBlip, 84);
+                Function.Call(Hash.SET_BLIP_CATEGORY, Victime.CurrentBlip, 84);
                 Victime.CurrentBlip.Scale = 0.5f;
                 listeVictimesMortes.Add(Victime);
             }

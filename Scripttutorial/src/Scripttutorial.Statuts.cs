@@ -644,7 +644,7 @@ public partial class Scripttutorial : Script
                         Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, joueur, groupePompier);
                         nouveauPompier.Task.ClearAllImmediately();
 
-                        Function.Call((Hash)0x54C7C4A94367717E, nouveauPompier.Handle, 16384, 1, 1);
+                        Function.Call(Hash.GIVE_PED_HELMET, nouveauPompier.Handle, 16384, 1, 1);
                         nouveauPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);
                         nouveauPompier.Weapons.Give(WeaponHash.Crowbar, -1, false, true);
                         nouveauPompier.Weapons.Give(WeaponHash.Hatchet, -1, false, true);

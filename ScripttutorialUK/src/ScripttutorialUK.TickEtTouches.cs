@@ -14,10 +14,10 @@ public partial class ScripttutorialUK: Script
     private String model_object = "prop_roadcone01b";
     private String MessageNombreDeCones = "You have posed :";
 
-    Model characterModel = new Model(unchecked((PedHash)(-1229853272)));
-    Model Modelfiretruck = new Model(VehicleHash.FireTruk);
-    Model ModelVehicule1 = new Model(unchecked((VehicleHash)(-1041692462)));
-    Model ModelVehicule2 = new Model(unchecked((VehicleHash)(-685276541)));
+    Model characterModel = new Model(PedHash.Fireman01SMY);
+    Model Modelfiretruck = new Model(VehicleHash.Firetruk);
+    Model ModelVehicule1 = new Model(VehicleHash.Banshee);
+    Model ModelVehicule2 = new Model(VehicleHash.Emperor);
     Model characterModelMickael = new Model(PedHash.Michael);
     Model characterModelFranklin = new Model(PedHash.Franklin);
     Model characterModelTrevor = new Model(PedHash.Trevor);
@@ -26,7 +26,7 @@ public partial class ScripttutorialUK: Script
     Model ModelVehiculePolice = new Model(VehicleHash.Police);
     Model characterModelParamedic = new Model(PedHash.Paramedic01SMM);
     Model ModelVehiculeParamedic = new Model(VehicleHash.Ambulance);
-    Model ModelVehiculePompier = new Model(VehicleHash.FireTruk);
+    Model ModelVehiculePompier = new Model(VehicleHash.Firetruk);
 
     /// <summary>
     /// Delay in milliseconds between pressing the on key and the start of station selection.
@@ -589,7 +589,7 @@ public partial class ScripttutorialUK: Script
                 Game.Player.CanControlCharacter = true;
                 camera.IsActive = false;
                 SelectionEnCours = false;
-                Function.Call((Hash)569060033405794044L, 0, 1, 0, 0, 0);
+                Function.Call(Hash.RENDER_SCRIPT_CAMS, 0, 1, 0, 0, 0);
                 ModeActive();
             }
         }

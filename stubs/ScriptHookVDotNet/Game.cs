@@ -177,10 +177,10 @@ namespace GTA
         public override string ToString() => Name;
     }
 
-    /// <summary>Values given by the scripts where they write a model as a number.</summary>
+    /// <summary>Some models carry their game hash.</summary>
     public enum PedHash { Michael = 1, Franklin, Trevor, Cop01SMY, Paramedic01SMM, Fireman01SMY = -1229853272 }
 
-    public enum VehicleHash { Firetruk = 101, FireTruk = Firetruk, Police, Ambulance, Banshee = -1041692462, Emperor = -685276541 }
+    public enum VehicleHash { Firetruk = 101, Police, Ambulance, Banshee = -1041692462, Emperor = -685276541 }
 
     public enum WeaponHash { FireExtinguisher = 1, Hatchet, Crowbar, PumpShotgun, Nightstick, CombatPistol }
 
