@@ -670,10 +670,10 @@ public partial class Scripttutorial : GTA.Script
         // Runs only while the airport station is selected and its props are marked as loaded.
         if (CaserneSelection == 4 && InterAeroport == true)
         {
-            foreach (Prop props in Aeroport)
+            foreach (Prop objet in Aeroport)
             {
-                props.MarkAsNoLongerNeeded();
-                props.Delete();
+                objet.MarkAsNoLongerNeeded();
+                objet.Delete();
             }
             // The list is emptied after the deletes so the deleted props are not reused. Resetting
             // InterAeroport keeps this from running again until the props are reloaded.

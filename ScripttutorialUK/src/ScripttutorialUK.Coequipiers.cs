@@ -17,19 +17,19 @@ public partial class ScripttutorialUK : Script
 	{
 		if (Modeperso)
 		{
-			int num;
+			int indexMort;
 			if (listePompier.Count != 0)
 			{
-				for (num = listePompier.Count - 1; num >= 0; num--)
+				for (indexMort = listePompier.Count - 1; indexMort >= 0; indexMort--)
 				{
-					if (listePompier[num].IsDead)
+					if (listePompier[indexMort].IsDead)
 					{
 						// The blip is removed before Delete because the ped handle is gone
 						// afterwards. The same order is used in every pruning loop below.
-						listePompier[num].CurrentBlip.Remove();
-						listePompier[num].Delete();
-						listePompier[num].MarkAsNoLongerNeeded();
-						listePompier.RemoveAt(num);
+						listePompier[indexMort].CurrentBlip.Remove();
+						listePompier[indexMort].Delete();
+						listePompier[indexMort].MarkAsNoLongerNeeded();
+						listePompier.RemoveAt(indexMort);
 					}
 				}
 			}
@@ -39,80 +39,80 @@ public partial class ScripttutorialUK : Script
 			};
 			if (listeRenfortPolice.Count != 0)
 			{
-				for (num = listeRenfortPolice.Count - 1; num >= 0; num--)
+				for (indexMort = listeRenfortPolice.Count - 1; indexMort >= 0; indexMort--)
 				{
-					if (listeRenfortPolice[num].IsDead)
+					if (listeRenfortPolice[indexMort].IsDead)
 					{
-						listeRenfortPolice[num].CurrentBlip.Remove();
-						listeRenfortPolice[num].Delete();
-						listeRenfortPolice[num].MarkAsNoLongerNeeded();
-						listeRenfortPolice.RemoveAt(num);
+						listeRenfortPolice[indexMort].CurrentBlip.Remove();
+						listeRenfortPolice[indexMort].Delete();
+						listeRenfortPolice[indexMort].MarkAsNoLongerNeeded();
+						listeRenfortPolice.RemoveAt(indexMort);
 					}
 				}
 			}
 			if (listeRenfortPompier.Count != 0)
 			{
-				for (num = listeRenfortPompier.Count - 1; num >= 0; num--)
+				for (indexMort = listeRenfortPompier.Count - 1; indexMort >= 0; indexMort--)
 				{
-					if (listeRenfortPompier[num].IsDead)
+					if (listeRenfortPompier[indexMort].IsDead)
 					{
-						listeRenfortPompier[num].CurrentBlip.Remove();
-						listeRenfortPompier[num].Delete();
-						listeRenfortPompier[num].MarkAsNoLongerNeeded();
-						listeRenfortPompier.RemoveAt(num);
+						listeRenfortPompier[indexMort].CurrentBlip.Remove();
+						listeRenfortPompier[indexMort].Delete();
+						listeRenfortPompier[indexMort].MarkAsNoLongerNeeded();
+						listeRenfortPompier.RemoveAt(indexMort);
 					}
 				}
 			}
 			if (listeRenfortParamedic.Count != 0)
 			{
-				for (num = listeRenfortParamedic.Count - 1; num >= 0; num--)
+				for (indexMort = listeRenfortParamedic.Count - 1; indexMort >= 0; indexMort--)
 				{
-					if (listeRenfortParamedic[num].IsDead)
+					if (listeRenfortParamedic[indexMort].IsDead)
 					{
-						listeRenfortParamedic[num].CurrentBlip.Remove();
-						listeRenfortParamedic[num].Delete();
-						listeRenfortParamedic[num].MarkAsNoLongerNeeded();
-						listeRenfortParamedic.RemoveAt(num);
+						listeRenfortParamedic[indexMort].CurrentBlip.Remove();
+						listeRenfortParamedic[indexMort].Delete();
+						listeRenfortParamedic[indexMort].MarkAsNoLongerNeeded();
+						listeRenfortParamedic.RemoveAt(indexMort);
 					}
 				}
 			}
 			if (listeVehiculePolice.Count != 0)
 			{
-				for (num = listeVehiculePolice.Count - 1; num >= 0; num--)
+				for (indexMort = listeVehiculePolice.Count - 1; indexMort >= 0; indexMort--)
 				{
 					// A vehicle counts as wrecked at 5 health or less, not only at 0.
-					if (listeVehiculePolice[num].Health <= 5)
+					if (listeVehiculePolice[indexMort].Health <= 5)
 					{
-						listeVehiculePolice[num].CurrentBlip.Remove();
-						listeVehiculePolice[num].Delete();
-						listeVehiculePolice[num].MarkAsNoLongerNeeded();
-						listeVehiculePolice.RemoveAt(num);
+						listeVehiculePolice[indexMort].CurrentBlip.Remove();
+						listeVehiculePolice[indexMort].Delete();
+						listeVehiculePolice[indexMort].MarkAsNoLongerNeeded();
+						listeVehiculePolice.RemoveAt(indexMort);
 					}
 				}
 			}
 			if (listeVehiculePompier.Count != 0)
 			{
-				for (num = listeVehiculePompier.Count - 1; num >= 0; num--)
+				for (indexMort = listeVehiculePompier.Count - 1; indexMort >= 0; indexMort--)
 				{
-					if (listeVehiculePompier[num].Health <= 5)
+					if (listeVehiculePompier[indexMort].Health <= 5)
 					{
-						listeVehiculePompier[num].CurrentBlip.Remove();
-						listeVehiculePompier[num].Delete();
-						listeVehiculePompier[num].MarkAsNoLongerNeeded();
-						listeVehiculePompier.RemoveAt(num);
+						listeVehiculePompier[indexMort].CurrentBlip.Remove();
+						listeVehiculePompier[indexMort].Delete();
+						listeVehiculePompier[indexMort].MarkAsNoLongerNeeded();
+						listeVehiculePompier.RemoveAt(indexMort);
 					}
 				}
 			}
 			if (listeVehiculeParamedic.Count != 0)
 			{
-				for (num = listeVehiculeParamedic.Count - 1; num >= 0; num--)
+				for (indexMort = listeVehiculeParamedic.Count - 1; indexMort >= 0; indexMort--)
 				{
-					if (listeVehiculeParamedic[num].Health <= 5)
+					if (listeVehiculeParamedic[indexMort].Health <= 5)
 					{
-						listeVehiculeParamedic[num].CurrentBlip.Remove();
-						listeVehiculeParamedic[num].Delete();
-						listeVehiculeParamedic[num].MarkAsNoLongerNeeded();
-						listeVehiculeParamedic.RemoveAt(num);
+						listeVehiculeParamedic[indexMort].CurrentBlip.Remove();
+						listeVehiculeParamedic[indexMort].Delete();
+						listeVehiculeParamedic[indexMort].MarkAsNoLongerNeeded();
+						listeVehiculeParamedic.RemoveAt(indexMort);
 					}
 				}
 			}
@@ -121,45 +121,45 @@ public partial class ScripttutorialUK : Script
 				// One OutputArgument is shared by every teammate. GetResult returns whatever the
 				// last GET_CLOSEST_FIRE_POS call wrote, so a teammate who is spraying reuses the
 				// previous teammate's fire position.
-				OutputArgument outputArgument = new OutputArgument();
-				foreach (Ped current in listePompier)
+				OutputArgument feuActifresult = new OutputArgument();
+				foreach (Ped CoequipierAction in listePompier)
 				{
 					// The fire lookup is skipped while a ped is shooting, so existeFeu and the
 					// target position stay fixed for the whole 3000 ms spray.
-					if (!current.IsShooting)
+					if (!CoequipierAction.IsShooting)
 					{
-						existeFeu = Function.Call<bool>(Hash.GET_CLOSEST_FIRE_POS, new InputArgument[4] { outputArgument, current.Position.X, current.Position.Y, current.Position.Z });
+						existeFeu = Function.Call<bool>(Hash.GET_CLOSEST_FIRE_POS, feuActifresult, CoequipierAction.Position.X, CoequipierAction.Position.Y, CoequipierAction.Position.Z);
 					}
-					if (!current.IsOnFoot)
+					if (!CoequipierAction.IsOnFoot)
 					{
 						continue;
 					}
 					if (existeFeu)
 					{
-						Vector3 result = outputArgument.GetResult<Vector3>();
+						Vector3 FeuActif = feuActifresult.GetResult<Vector3>();
 						// Teammates use two distance bands. From 3 m up to 20 m they run to the
 						// fire; within 3 m they spray. Fires 20 m away or more are ignored.
-						if (current.Position.DistanceTo(result) < 20f && current.Position.DistanceTo(result) >= 3f)
+						if (CoequipierAction.Position.DistanceTo(FeuActif) < 20f && CoequipierAction.Position.DistanceTo(FeuActif) >= 3f)
 						{
 							// PompierVaAuFeu is a single flag for all teammates, so only one RunTo
 							// is issued until someone reaches the fire and resets it.
-							if (!PompierVaAuFeu && !current.IsShooting)
+							if (!PompierVaAuFeu && !CoequipierAction.IsShooting)
 							{
 								// Around(2f) picks a point within 2 m of the fire, which already
 								// lies inside the 3 m spraying band.
-								current.Task.RunTo(result.Around(2f));
+								CoequipierAction.Task.RunTo(FeuActif.Around(2f));
 								PompierVaAuFeu = true;
 							}
 						}
-						else if (current.Position.DistanceTo(result) <= 3f && PompierVaAuFeu && !current.IsShooting)
+						else if (CoequipierAction.Position.DistanceTo(FeuActif) <= 3f && PompierVaAuFeu && !CoequipierAction.IsShooting)
 						{
 							// The extinguisher is given every time a spray starts. The -1 ammo
 							// value is passed as is.
-							current.Weapons.Give(WeaponHash.FireExtinguisher, -1, equipNow: true, isAmmoLoaded: true);
-							current.ShootRate = 100;
+							CoequipierAction.Weapons.Give(WeaponHash.FireExtinguisher, -1, equipNow: true, isAmmoLoaded: true);
+							CoequipierAction.ShootRate = 100;
 							// The spray lasts 3000 ms. Clearing the flag afterwards lets the next
 							// approach be issued.
-							current.Task.ShootAt(result, 3000, FiringPattern.FullAuto);
+							CoequipierAction.Task.ShootAt(FeuActif, 3000, FiringPattern.FullAuto);
 							PompierVaAuFeu = false;
 						}
 					}
@@ -177,9 +177,9 @@ public partial class ScripttutorialUK : Script
 					// would restart the task each frame.
 					if (PoliceSurPlace && !policeRonde)
 					{
-						foreach (Ped item in listeRenfortPolice)
+						foreach (Ped RenfortPolice in listeRenfortPolice)
 						{
-							item.Task.WanderAround(MarkerIntervention.Position, 50f);
+							RenfortPolice.Task.WanderAround(MarkerIntervention.Position, 50f);
 						}
 						policeRonde = true;
 					}
@@ -188,15 +188,15 @@ public partial class ScripttutorialUK : Script
 				{
 					// The patrol flag is cleared so the next call starts a fresh patrol.
 					policeRonde = false;
-					foreach (Ped item2 in listeRenfortPolice)
+					foreach (Ped RenfortPolice in listeRenfortPolice)
 					{
 						// Peds already seated or boarding are left alone, so their EnterVehicle
 						// task is not restarted.
-						if (!item2.IsInVehicle(VoiturePoliceRenfort) && !item2.IsGettingIntoAVehicle)
+						if (!RenfortPolice.IsInVehicle(VoiturePoliceRenfort) && !RenfortPolice.IsGettingIntoAVehicle)
 						{
-							item2.Task.ClearAll();
-							item2.Task.GoTo(VoiturePoliceRenfort.Position);
-							item2.Task.EnterVehicle(VoiturePoliceRenfort, VehicleSeat.Any);
+							RenfortPolice.Task.ClearAll();
+							RenfortPolice.Task.GoTo(VoiturePoliceRenfort.Position);
+							RenfortPolice.Task.EnterVehicle(VoiturePoliceRenfort, VehicleSeat.Any);
 						}
 					}
 					// A value of 1 means the driver seat is taken and 0 means it is empty.
@@ -243,23 +243,23 @@ public partial class ScripttutorialUK : Script
 				{
 					if (PompierRenfortSurPlace)
 					{
-						OutputArgument outputArgument2 = new OutputArgument();
-						foreach (Ped current2 in listeRenfortPompier)
+						OutputArgument feuActifresultrenfort = new OutputArgument();
+						foreach (Ped RenfortPompier in listeRenfortPompier)
 						{
-							if (!current2.IsShooting)
+							if (!RenfortPompier.IsShooting)
 							{
-								existeFeuRenfort = Function.Call<bool>(Hash.GET_CLOSEST_FIRE_POS, new InputArgument[4] { outputArgument2, current2.Position.X, current2.Position.Y, current2.Position.Z });
+								existeFeuRenfort = Function.Call<bool>(Hash.GET_CLOSEST_FIRE_POS, feuActifresultrenfort, RenfortPompier.Position.X, RenfortPompier.Position.Y, RenfortPompier.Position.Z);
 							}
-							if (current2.IsOnFoot)
+							if (RenfortPompier.IsOnFoot)
 							{
 								if (existeFeuRenfort)
 								{
-									Vector3 result2 = outputArgument2.GetResult<Vector3>();
+									Vector3 FeuActif = feuActifresultrenfort.GetResult<Vector3>();
 									// Reinforcement firefighters react to fires up to 30 m away,
 									// wider than the 20 m used for teammates.
-									if (current2.Position.DistanceTo(result2) < 30f && current2.Position.DistanceTo(result2) >= 3f && !PompierRenfortVaAuFeu && !current2.IsShooting)
+									if (RenfortPompier.Position.DistanceTo(FeuActif) < 30f && RenfortPompier.Position.DistanceTo(FeuActif) >= 3f && !PompierRenfortVaAuFeu && !RenfortPompier.IsShooting)
 									{
-										current2.Task.RunTo(result2.Around(2f));
+										RenfortPompier.Task.RunTo(FeuActif.Around(2f));
 										PompierRenfortVaAuFeu = true;
 										if (PompierRonde)
 										{
@@ -268,11 +268,11 @@ public partial class ScripttutorialUK : Script
 											PompierRonde = false;
 										}
 									}
-									if (current2.Position.DistanceTo(result2) < 3f && PompierRenfortVaAuFeu && !current2.IsShooting)
+									if (RenfortPompier.Position.DistanceTo(FeuActif) < 3f && PompierRenfortVaAuFeu && !RenfortPompier.IsShooting)
 									{
-										current2.Weapons.Give(WeaponHash.FireExtinguisher, -1, equipNow: true, isAmmoLoaded: true);
-										current2.ShootRate = 100;
-										current2.Task.ShootAt(result2, 3000, FiringPattern.FullAuto);
+										RenfortPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, equipNow: true, isAmmoLoaded: true);
+										RenfortPompier.ShootRate = 100;
+										RenfortPompier.Task.ShootAt(FeuActif, 3000, FiringPattern.FullAuto);
 										PompierRenfortVaAuFeu = false;
 										continue;
 									}
@@ -281,9 +281,9 @@ public partial class ScripttutorialUK : Script
 								// false, WanderAround within 10 m of the marker is given once no
 								// firefighter is running to a fire and this one is not spraying,
 								// so it does not replace a RunTo or a ShootAt.
-								if (!PompierRonde && !PompierRenfortVaAuFeu && !current2.IsShooting)
+								if (!PompierRonde && !PompierRenfortVaAuFeu && !RenfortPompier.IsShooting)
 								{
-									current2.Task.WanderAround(MarkerIntervention.Position, 10f);
+									RenfortPompier.Task.WanderAround(MarkerIntervention.Position, 10f);
 									PompierRonde = true;
 								}
 							}
@@ -294,13 +294,13 @@ public partial class ScripttutorialUK : Script
 				{
 					PompierRonde = false;
 					PompierRenfortVaAuFeu = false;
-					foreach (Ped item3 in listeRenfortPompier)
+					foreach (Ped RenfortPompier in listeRenfortPompier)
 					{
-						if (!item3.IsInVehicle(CamionPompierRenfort) && !item3.IsGettingIntoAVehicle)
+						if (!RenfortPompier.IsInVehicle(CamionPompierRenfort) && !RenfortPompier.IsGettingIntoAVehicle)
 						{
-							item3.Task.ClearAll();
-							item3.Task.GoTo(CamionPompierRenfort.Position);
-							item3.Task.EnterVehicle(CamionPompierRenfort, VehicleSeat.Any);
+							RenfortPompier.Task.ClearAll();
+							RenfortPompier.Task.GoTo(CamionPompierRenfort.Position);
+							RenfortPompier.Task.EnterVehicle(CamionPompierRenfort, VehicleSeat.Any);
 						}
 					}
 					if (!CamionPompierRenfort.IsSeatFree(VehicleSeat.Driver))
@@ -345,9 +345,9 @@ public partial class ScripttutorialUK : Script
 						{
 							if (!ParamedicRonde)
 							{
-								foreach (Ped item4 in listeRenfortParamedic)
+								foreach (Ped RenfortParamedic in listeRenfortParamedic)
 								{
-									item4.Task.WanderAround(MarkerIntervention.Position, 50f);
+									RenfortParamedic.Task.WanderAround(MarkerIntervention.Position, 50f);
 								}
 								ParamedicRonde = true;
 							}
@@ -358,13 +358,13 @@ public partial class ScripttutorialUK : Script
 							{
 								if (!ParamedicVaALaVictime)
 								{
-									foreach (Ped item5 in listeRenfortParamedic)
+									foreach (Ped RenfortParamedic in listeRenfortParamedic)
 									{
 										// Medics already within 2 m are not sent to run, which
 										// would only make them jitter in place.
-										if (World.GetDistance(item5.Position, PositionVictime) >= 2f)
+										if (World.GetDistance(RenfortParamedic.Position, PositionVictime) >= 2f)
 										{
-											item5.Task.RunTo(PositionVictime);
+											RenfortParamedic.Task.RunTo(PositionVictime);
 										}
 										ParamedicVaALaVictime = true;
 									}
@@ -377,14 +377,14 @@ public partial class ScripttutorialUK : Script
 						}
 						if (ParamedicVaALaVictime && !paramedicSoigne && !timerActionParamedicsActive)
 						{
-							foreach (Ped current3 in listeRenfortParamedic)
+							foreach (Ped RenfortParamedic in listeRenfortParamedic)
 							{
-								if (World.GetDistance(current3.Position, PositionVictime) <= 2f)
+								if (World.GetDistance(RenfortParamedic.Position, PositionVictime) <= 2f)
 								{
 									// A duration of -1 keeps the kneel scenario going until
 									// another task replaces it. The timer set next decides how
 									// long treatment lasts.
-									Function.Call(Hash.TASK_START_SCENARIO_IN_PLACE, new InputArgument[4] { current3, "CODE_HUMAN_MEDIC_KNEEL", -1, true });
+									Function.Call(Hash.TASK_START_SCENARIO_IN_PLACE, RenfortParamedic, "CODE_HUMAN_MEDIC_KNEEL", -1, true);
 									timerActionParamedicsAttente = Game.GameTime + timerActionParamedicsInterval;
 									timerActionParamedicsActive = true;
 									paramedicSoigne = true;
@@ -400,13 +400,13 @@ public partial class ScripttutorialUK : Script
 				else if (!InterEnCours && listeVehiculeParamedic.Count != 0 && ParamedicSurPlace)
 				{
 					ParamedicRonde = false;
-					foreach (Ped item6 in listeRenfortParamedic)
+					foreach (Ped RenfortParamedic in listeRenfortParamedic)
 					{
-						if (!item6.IsInVehicle(AmbulanceRenfort) && !item6.IsGettingIntoAVehicle)
+						if (!RenfortParamedic.IsInVehicle(AmbulanceRenfort) && !RenfortParamedic.IsGettingIntoAVehicle)
 						{
-							item6.Task.ClearAll();
-							item6.Task.GoTo(AmbulanceRenfort.Position);
-							item6.Task.EnterVehicle(AmbulanceRenfort, VehicleSeat.Any);
+							RenfortParamedic.Task.ClearAll();
+							RenfortParamedic.Task.GoTo(AmbulanceRenfort.Position);
+							RenfortParamedic.Task.EnterVehicle(AmbulanceRenfort, VehicleSeat.Any);
 						}
 					}
 					if (!AmbulanceRenfort.IsSeatFree(VehicleSeat.Driver))
@@ -454,14 +454,7 @@ public partial class ScripttutorialUK : Script
 			Game.Player.CanControlCharacter = false;
 			camera.IsActive = true;
 			camera.FieldOfView = 70f;
-			Function.Call(Hash.RENDER_SCRIPT_CAMS, new InputArgument[5]
-			{
-				1,
-				1,
-				camera.Handle,
-				0,
-				0
-			});
+			Function.Call(Hash.RENDER_SCRIPT_CAMS, 1, 1, camera.Handle, 0, 0);
 			// Selection must be 0 to 6, because message is set only in these branches and is read
 			// after them.
 			if (Selection == 0)
@@ -532,8 +525,8 @@ public partial class ScripttutorialUK : Script
 			}
 			// The centre is computed after the text was built, so the next line sets the position
 			// again. On a 1280x720 UI this gives x = 640, y = 288, and the text sits at y = 8.
-			start_x = (int)Math.Round((double)UI.WIDTH / 2.0);
-			start_y = (int)Math.Round((double)UI.HEIGHT / 2.5);
+			start_x = (int)Math.Round(UI.WIDTH / 2.0);
+			start_y = (int)Math.Round(UI.HEIGHT / 2.5);
 			message.Position = new Point(start_x, start_y - 280);
 			// Starts the display timer for the station name.
 			timertextAttente = Game.GameTime + timertextInterval;
@@ -550,10 +543,10 @@ public partial class ScripttutorialUK : Script
 	{
 		if (CaserneSelection == 4 && InterAeroport)
 		{
-			foreach (Prop item in Aeroport)
+			foreach (Prop objet in Aeroport)
 			{
-				item.MarkAsNoLongerNeeded();
-				item.Delete();
+				objet.MarkAsNoLongerNeeded();
+				objet.Delete();
 			}
 			Aeroport.Clear();
 			InterAeroport = false;

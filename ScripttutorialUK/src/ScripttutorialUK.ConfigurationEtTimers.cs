@@ -340,7 +340,7 @@ public partial class ScripttutorialUK : Script
         Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, characterModel.Hash);
         // Default component variation resets clothing on the new model so no parts are left over
         // from the previous outfit.
-        Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, new InputArgument[] { Game.Player.Character.Handle });
+        Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, Game.Player.Character.Handle);
         characterModel.MarkAsNoLongerNeeded();
     }
 
@@ -363,7 +363,7 @@ public partial class ScripttutorialUK : Script
                     Script.Wait(5);
                 }
                 Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, characterModelMickael.Hash);
-                Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, new InputArgument[] { Game.Player.Character.Handle });
+                Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, Game.Player.Character.Handle);
                 characterModelMickael.MarkAsNoLongerNeeded();
                 // The flag is cleared only after a successful swap; if the model is missing from
                 // the image the flag stays set and the next call retries.
@@ -383,7 +383,7 @@ public partial class ScripttutorialUK : Script
                         Script.Wait(5);
                     }
                     Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, characterModelFranklin.Hash);
-                    Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, new InputArgument[] { Game.Player.Character.Handle });
+                    Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, Game.Player.Character.Handle);
                     characterModelFranklin.MarkAsNoLongerNeeded();
                     JoueurTypeModelFranklin = false;
                 }
@@ -401,7 +401,7 @@ public partial class ScripttutorialUK : Script
                             Script.Wait(5);
                         }
                         Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, characterModelTrevor.Hash);
-                        Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, new InputArgument[] { Game.Player.Character.Handle });
+                        Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, Game.Player.Character.Handle);
                         characterModelTrevor.MarkAsNoLongerNeeded();
                         JoueurTypeModelTrevor = false;
                     }
