@@ -511,13 +511,13 @@ public partial class Scripttutorial : GTA.Script
                 {
                     ParamedicRonde = false;
 
-                    foreach (Ped RenfortPamedic in listeRenfortParamedic)
+                    foreach (Ped RenfortParamedic in listeRenfortParamedic)
                     {
-                        if (RenfortPamedic.IsInVehicle(AmbulanceRenfort) == false && RenfortPamedic.IsGettingIntoAVehicle == false)
+                        if (RenfortParamedic.IsInVehicle(AmbulanceRenfort) == false && RenfortParamedic.IsGettingIntoAVehicle == false)
                         {
-                            RenfortPamedic.Task.ClearAll();
-                            RenfortPamedic.Task.GoTo(AmbulanceRenfort.Position);
-                            RenfortPamedic.Task.EnterVehicle(AmbulanceRenfort, VehicleSeat.Any);
+                            RenfortParamedic.Task.ClearAll();
+                            RenfortParamedic.Task.GoTo(AmbulanceRenfort.Position);
+                            RenfortParamedic.Task.EnterVehicle(AmbulanceRenfort, VehicleSeat.Any);
                         }
                     }
 

@@ -424,10 +424,10 @@ public partial class Scripttutorial : Script
             // The check uses the blip's coordinates, not a Feu vector, so it follows whichever
             // Intervention method last set MarkerIntervention. This read happens before the Remove
             // further down in the same call.
-            Vector3 distIntervention = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
+            Vector3 FeuPos = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
 
             //-------------SI on est à moins de 50 mètres---les premiers messages sur les actions des pompiers sont envoyés et la création du feu se lance.
-            if (World.GetDistance(position, distIntervention) < 50 && SurLesLieux == false && InterEnCours == true)
+            if (World.GetDistance(position, FeuPos) < 50 && SurLesLieux == false && InterEnCours == true)
             {
                 // The fire is created only when the player is under 50 m from the blip and
                 // SurLesLieux is false. The comparison is strict: 49.9 m starts it, 50.0 m does

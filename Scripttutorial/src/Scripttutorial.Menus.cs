@@ -160,14 +160,14 @@ public partial class Scripttutorial : Script
         sousMenuRenforts.Title.Font = GTA.Font.Pricedown;
         sousMenuRenforts.Title.Scale = 0.6f;
 
-        List<dynamic> elements = new List<dynamic>
+        List<dynamic> listeRenforts = new List<dynamic>
             {
                 "~r~Police",
                 "~r~Pompiers",
                 "~r~Ambulance"
             };
 
-        UIMenuListItem newitem = new UIMenuListItem("Renforts :", elements, 0);
+        UIMenuListItem newitem = new UIMenuListItem("Renforts :", listeRenforts, 0);
         sousMenuRenforts.AddItem(newitem);
 
         sousMenuRenforts.OnListChange += (sender, item, index) =>
@@ -267,12 +267,12 @@ public partial class Scripttutorial : Script
     {
         // The list index is zero-based while the team size runs 1 to 5, so a size of 3 preselects
         // index 2.
-        int GPSIndexEquipier = NombreCoequipiers - 1;
+        int indexNombreCoequipiers = NombreCoequipiers - 1;
 
         sousMenuConfig = modMenuPool.AddSubMenu(mainMenu, "Configuration", "configurer le mode");
         sousMenuConfig.Title.Font = GTA.Font.Pricedown;
         sousMenuConfig.Title.Scale = 0.6f;
-        List<dynamic> liste = new List<dynamic>
+        List<dynamic> listeNombreCoequipiers = new List<dynamic>
             {
                 "~r~1",
                 "~r~2",
@@ -281,7 +281,7 @@ public partial class Scripttutorial : Script
                 "~r~5"
             };
 
-        UIMenuListItem itemCoequipiers = new UIMenuListItem("Nombre de coéquipiers :", liste, GPSIndexEquipier);
+        UIMenuListItem itemCoequipiers = new UIMenuListItem("Nombre de coéquipiers :", listeNombreCoequipiers, indexNombreCoequipiers);
 
         GPSmenu = new UIMenuCheckboxItem("GPS", GPS, "Activer/Désactiver le GPS");
 
@@ -378,8 +378,8 @@ public partial class Scripttutorial : Script
 
         // The blip position is the fire centre; props within 8 units of it are collected and set
         // burning.
-        Vector3 p = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
-        objetsFeu = World.GetNearbyProps(p, 8.0f);
+        Vector3 coords = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
+        objetsFeu = World.GetNearbyProps(coords, 8.0f);
 
         foreach (Prop objet in objetsFeu)
         {

@@ -10,14 +10,14 @@ public partial class ScripttutorialUK : Script
     // CheckBox Gestion
     private void OnCheckboxChange(UIMenu sender, UIMenuCheckboxItem checkbox, bool Checked)
     {
-        bool var = true;
+        bool state = true;
 
         // Etat de la Check box ARI
         if (sender == mainMenu && checkbox == ARI)
         {
             if (Checked)
             {
-                if (Checked == var)
+                if (Checked == state)
 
                     ARICheck = true;
             }
@@ -31,7 +31,7 @@ public partial class ScripttutorialUK : Script
         {
             if (Checked)
             {
-                if (Checked == var)
+                if (Checked == state)
 
                     CasqueCheck = true;
             }
@@ -46,7 +46,7 @@ public partial class ScripttutorialUK : Script
         {
             if (Checked)
             {
-                if (Checked == var)
+                if (Checked == state)
 
                     CameraTCheck = true;
             }
@@ -62,7 +62,7 @@ public partial class ScripttutorialUK : Script
         {
             if (Checked)
             {
-                if (Checked == var)
+                if (Checked == state)
                 {
                     GPSCheck = true;
 
@@ -110,8 +110,8 @@ public partial class ScripttutorialUK : Script
         if (CasqueCheck == true)
 
         {
-            // 128 * 128 is passed as the helmet's property flags argument.
-            Function.Call(Hash.GIVE_PED_HELMET, Game.Player.Character.Handle, 128 * 128, 1, 1);
+            // 16384 is passed as the helmet's property flags argument.
+            Function.Call(Hash.GIVE_PED_HELMET, Game.Player.Character.Handle, 16384, 1, 1);
 
             Casque.SetLeftBadge(UIMenuItem.BadgeStyle.Clothes);
         }
@@ -160,8 +160,8 @@ public partial class ScripttutorialUK : Script
         sousMenuRenforts.Title.Font = GTA.Font.Pricedown;
         sousMenuRenforts.Title.Scale = 0.6f;
 
-        List<dynamic> NombreRenforts = new List<dynamic> { "~r~Police", "~r~Firefighters", "~r~Paramedics" };
-        UIMenuListItem newitem = new UIMenuListItem("Reinforcements :", NombreRenforts, 0);
+        List<dynamic> listeRenforts = new List<dynamic> { "~r~Police", "~r~Firefighters", "~r~Paramedics" };
+        UIMenuListItem newitem = new UIMenuListItem("Reinforcements :", listeRenforts, 0);
         sousMenuRenforts.AddItem(newitem);
 
         sousMenuRenforts.OnListChange += (sender, item, index) =>
@@ -251,15 +251,15 @@ public partial class ScripttutorialUK : Script
         // The stored teammate count is turned back into a zero-based index to preselect the list;
         // a count of 3 selects index 2, and the count must be between 1 and 5 to match the five
         // entries.
-        int ValeurIndex1 = NombreCoequipiers - 1;
+        int indexNombreCoequipiers = NombreCoequipiers - 1;
 
         sousMenuConfig = modMenuPool.AddSubMenu(mainMenu, "Configuration", "Configure the mod");
 
         sousMenuConfig.Title.Font = GTA.Font.Pricedown;
         sousMenuConfig.Title.Scale = 0.6f;
 
-        List<dynamic> ListeCompetence = new List<dynamic> { "~r~1", "~r~2", "~r~3", "~r~4", "~r~5" };
-        UIMenuListItem itemCoequipiers = new UIMenuListItem("Number of teammates :", ListeCompetence, ValeurIndex1);
+        List<dynamic> listeNombreCoequipiers = new List<dynamic> { "~r~1", "~r~2", "~r~3", "~r~4", "~r~5" };
+        UIMenuListItem itemCoequipiers = new UIMenuListItem("Number of teammates :", listeNombreCoequipiers, indexNombreCoequipiers);
 
         GPSmenu = new UIMenuCheckboxItem("GPS", GPS, "Enable/Disable the GPS");
         sousMenuConfig.AddItem(GPSmenu);
@@ -353,9 +353,9 @@ public partial class ScripttutorialUK : Script
         Vector3 coords = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
         objetsFeu = World.GetNearbyProps(coords, 8f);
 
-        foreach (Prop p in objetsFeu)
+        foreach (Prop objet in objetsFeu)
         {
-            listeObjetsFeu.Add(p);
+            listeObjetsFeu.Add(objet);
         }
 
         // The props list is only lit when it holds exactly as many entries as this call returned,
@@ -363,15 +363,15 @@ public partial class ScripttutorialUK : Script
         // and no new fire starts.
         if (listeObjetsFeu.Count.Equals(objetsFeu.Length))
         {
-            foreach (Prop pr in listeObjetsFeu)
+            foreach (Prop objet in listeObjetsFeu)
             {
                 // Props are made flammable first so the script fire can burn them.
-                pr.IsFireProof = false;
+                objet.IsFireProof = false;
                 // Each prop gets its own script fire and explosion at its position, so the number
                 // of fires and explosions equals the number of props found within 8 units of the
                 // incident blip.
-                Function.Call(Hash.START_SCRIPT_FIRE, pr.Position.X, pr.Position.Y, pr.Position.Z, 20, false);
-                Function.Call(Hash.ADD_EXPLOSION, pr.Position.X, pr.Position.Y, pr.Position.Z, 3, 8f, false, false, 0f);
+                Function.Call(Hash.START_SCRIPT_FIRE, objet.Position.X, objet.Position.Y, objet.Position.Z, 20, false);
+                Function.Call(Hash.ADD_EXPLOSION, objet.Position.X, objet.Position.Y, objet.Position.Z, 3, 8f, false, false, 0f);
             }
 
         }
@@ -391,9 +391,9 @@ public partial class ScripttutorialUK : Script
                 // Fires are stopped and the list emptied only in personal mode with no incident
                 // running; otherwise the props stay in the list and block the count check when the
                 // next fire is created.
-                foreach (Prop p in listeObjetsFeu)
+                foreach (Prop objet in listeObjetsFeu)
                 {
-                    Function.Call(Hash.STOP_ENTITY_FIRE, p);
+                    Function.Call(Hash.STOP_ENTITY_FIRE, objet);
                 }
                 listeObjetsFeu.Clear();
             }

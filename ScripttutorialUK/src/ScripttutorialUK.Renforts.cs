@@ -12,7 +12,7 @@ using SpeechLib;
 		//FONCTION RENFORTS INTERVENTIONS
 		void Renforts()
 		{
-			Ped P = Game.Player.Character;
+			Ped player = Game.Player.Character;
 			//SPAWN RENFORTS POLICE
 			if (demandePolice == true)
 			{
@@ -26,7 +26,7 @@ using SpeechLib;
 					// The vehicle is created 200 m ahead of the player, then moved to the nearest
 					// street and dropped onto the ground so it does not spawn inside buildings or
 					// in the air.
-					VoiturePoliceRenfort = World.CreateVehicle(ModelVehiculePolice, P.GetOffsetInWorldCoords(new Vector3(0, 200, 0))); //Create reinforcement vehicle
+					VoiturePoliceRenfort = World.CreateVehicle(ModelVehiculePolice, player.GetOffsetInWorldCoords(new Vector3(0, 200, 0))); //Create reinforcement vehicle
 					VoiturePoliceRenfort.PlaceOnNextStreet();
 					VoiturePoliceRenfort.PlaceOnGround();
 					VoiturePoliceRenfort.LightsOn = true;
@@ -112,7 +112,7 @@ using SpeechLib;
 				characterModel.Request(5);
 				if (characterModel.IsInCdImage == true & characterModel.IsPed == true & characterModel.IsValid == true)
 				{
-					CamionPompierRenfort = World.CreateVehicle(ModelVehiculePompier, P.GetOffsetInWorldCoords(new Vector3(0, 200, 0))); //Create reinforcement vehicle
+					CamionPompierRenfort = World.CreateVehicle(ModelVehiculePompier, player.GetOffsetInWorldCoords(new Vector3(0, 200, 0))); //Create reinforcement vehicle
 					CamionPompierRenfort.PlaceOnNextStreet();
 					CamionPompierRenfort.PlaceOnGround();
 					CamionPompierRenfort.LightsOn = true;
@@ -191,7 +191,7 @@ using SpeechLib;
 				characterModelParamedic.Request(5);
 				if (characterModelParamedic.IsInCdImage == true & characterModelParamedic.IsPed == true & characterModelParamedic.IsValid == true)
 				{
-					AmbulanceRenfort = World.CreateVehicle(ModelVehiculeParamedic, P.GetOffsetInWorldCoords(new Vector3(0, 200, 0))); //Create reinforcement vehicle
+					AmbulanceRenfort = World.CreateVehicle(ModelVehiculeParamedic, player.GetOffsetInWorldCoords(new Vector3(0, 200, 0))); //Create reinforcement vehicle
 					AmbulanceRenfort.PlaceOnNextStreet();
 					AmbulanceRenfort.PlaceOnGround();
 					AmbulanceRenfort.LightsOn = true;
@@ -428,14 +428,14 @@ using SpeechLib;
 		{
 			// Every dead human within 100 m of the marker is a victim, whatever the cause of
 			// death.
-			Ped[] victimes = World.GetNearbyPeds(MarkerIntervention.Position, 100f);
-			foreach (Ped nbPed in victimes)
+			Ped[] allPeds = World.GetNearbyPeds(MarkerIntervention.Position, 100f);
+			foreach (Ped ped in allPeds)
 			{
 				// A victim that already has a blip is skipped, so calling this again does not add
 				// the same body twice; the blip acts as the "already counted" mark.
-				if (nbPed.Exists() & nbPed.IsHuman & nbPed.IsDead && nbPed.CurrentBlip.Exists() == false)
+				if (ped.Exists() & ped.IsHuman & ped.IsDead && ped.CurrentBlip.Exists() == false)
 				{
-					Victime = nbPed;
+					Victime = ped;
 					Victime.AddBlip(); //Creer blip sur les victimes
 					Victime.CurrentBlip.Color = BlipColor.White;
 					// The blip category is set by native call because the wrapper has no property

@@ -532,7 +532,7 @@ public partial class ScripttutorialUK : Script
     {        
         if (characterModel.IsInCdImage && characterModel.IsPed)
         {
-            Ped ped = Game.Player.Character;
+            Ped joueur = Game.Player.Character;
 
             // The count is capped at 5 and the method calls itself once with the capped value; the
             // second pass no longer meets this test, so the recursion stops after one level.
@@ -556,15 +556,15 @@ public partial class ScripttutorialUK : Script
             for (int i = 0; i < NombreCoequipiersModif; i++)
             {
                 // Each teammate spawns at a random point around the player, within 8 metres.
-                nouveauPompier = World.CreatePed(characterModel, ped.Position.Around(8.0f));
+                nouveauPompier = World.CreatePed(characterModel, joueur.Position.Around(8.0f));
                 if (nouveauPompier != null && nouveauPompier.Exists()) {
                     listePompier.Add(nouveauPompier);
                     // The player becomes leader of groupePompier, which is set again for each new
                     // ped; relationship 0 is set both ways between that group and the player.
-                    Function.Call(Hash.SET_PED_AS_GROUP_LEADER, ped, groupePompier);
+                    Function.Call(Hash.SET_PED_AS_GROUP_LEADER, joueur, groupePompier);
                     Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, nouveauPompier, groupePompier);
-                    Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, ped);
-                    Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, ped, groupePompier);
+                    Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, groupePompier, joueur);
+                    Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 0, joueur, groupePompier);
                     nouveauPompier.Task.ClearAllImmediately();
                     Function.Call(Hash.GIVE_PED_HELMET, nouveauPompier.Handle, 16384, 1, 1);
                     nouveauPompier.Weapons.Give(WeaponHash.FireExtinguisher, -1, true, true);

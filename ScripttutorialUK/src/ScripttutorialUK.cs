@@ -295,7 +295,7 @@ public partial class ScripttutorialUK : Script
                     // The panel position comes from the intervention blip, not from the player, so
                     // LOCATION, STREET and Distance all describe the call site. MarkerIntervention
                     // has to exist whenever afficher is true.
-                    Vector3 plyrPos = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
+                    Vector3 PosMarkerIntervention = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention);
                     // DRAW_RECT takes normalized screen coordinates: a box centred at 0.8, 0.5
                     // with width 0.35 and height 0.25, black at alpha 100. It is drawn before the
                     // texts so that they appear on top of it.
@@ -687,9 +687,9 @@ public partial class ScripttutorialUK : Script
                     // These strings are rebuilt every frame, so the distance follows the player as
                     // they move. World.GetDistance returns a float, which is shown unformatted,
                     // with all its decimals.
-                    VoieAcces = "LOCATION : " + World.GetZoneName(plyrPos);
-                    Street = "STREET : " + World.GetStreetName(plyrPos);
-                    Distance = "Distance : " + World.GetDistance(Game.Player.Character.Position, plyrPos) + " m";
+                    VoieAcces = "LOCATION : " + World.GetZoneName(PosMarkerIntervention);
+                    Street = "STREET : " + World.GetStreetName(PosMarkerIntervention);
+                    Distance = "Distance : " + World.GetDistance(Game.Player.Character.Position, PosMarkerIntervention) + " m";
                     // New UIText objects are created on every call, and this method runs once per
                     // frame. The y offsets of 30, 60, 80 and 100 stack the five lines under the
                     // title.
