@@ -6,7 +6,7 @@ using GTA.Math;
 using Xunit;
 using static Session;
 
-/// <summary>Jobs 2 to 7: switch on and off, status keys, calls, on scene, close and return; both scripts.</summary>
+/// <summary>Switch on and off, status keys, calls, on scene, close and return; both scripts.</summary>
 public class DutyTests
 {
     static readonly Vector3 Davis = new Vector3(215.9467f, -1640.538f, 29.61864f);

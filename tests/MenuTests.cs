@@ -3,7 +3,7 @@ using GTA;
 using Xunit;
 using static Session;
 
-/// <summary>Jobs 8, 9 and 11: equipment menu, configuration menu (GPS, teammates) and cones; both scripts.</summary>
+/// <summary>Equipment menu, configuration menu (GPS, teammates) and cones; both scripts.</summary>
 public class MenuTests
 {
     [Theory, InlineData("UK"), InlineData("FR")]

@@ -3,7 +3,7 @@ using GTA;
 using Xunit;
 using static Session;
 
-/// <summary>Job 10: reinforcements (police, fire engine, paramedics) and victims; both scripts.</summary>
+/// <summary>Reinforcements (police, fire engine, paramedics) and victims; both scripts.</summary>
 public class ReinforcementTests
 {
     /// <summary>On scene (status ON SITE), with a prop 6 m from the call and a bystander by it.</summary>
