@@ -649,7 +649,7 @@ public partial class Scripttutorial : GTA.Script
             // UI.WIDTH / 2 is integer division before rounding. With the 1280x720 UI space this
             // gives x = 640, y = 720 / 2.5 = 288.
             start_x = (int)Math.Round((double)(UI.WIDTH / 2));
-            start_y = (int)Math.Round((double)(UI.HEIGHT / 2.5));
+            start_y = (int)Math.Round(UI.HEIGHT / 2.5);
             // The title is raised 280 units above start_y. Example: 288 - 280 = 8, near the top of
             // the screen.
             message.Position = new Point(start_x, start_y - 280);

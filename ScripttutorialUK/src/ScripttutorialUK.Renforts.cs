@@ -7,7 +7,7 @@ using GTA.Math;
 using NativeUI;
 using SpeechLib;
 
-                    public partial class ScripttutorialUK : Script    
+public partial class ScripttutorialUK : Script
 	{
 		//FONCTION RENFORTS INTERVENTIONS
 		void Renforts()
@@ -274,8 +274,7 @@ using SpeechLib;
 					// The distance is measured to the blip coordinates, so it follows the blip if
 					// it is moved.
 					Vector3 MarkerPos = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention); //Position du marker
-					Vector3 RenfortPos = RenfortLocPolice; //Position du renfort
-					float DistanceRenfortPoliceMarker = World.GetDistance(RenfortPos, MarkerPos);	//Distance entre renfort et marker
+					float DistanceRenfortPoliceMarker = World.GetDistance(RenfortLocPolice, MarkerPos);	//Distance entre renfort et marker
 					if (!SurLesLieuxRenfortsPolice & InterEnCours & DistanceRenfortPoliceMarker < 30 & !SurLesLieuxRenfortsPolice & renfortPolice)
 					{
 						// This must be true before RenfortPoliceSurPlace runs, because that method
@@ -303,8 +302,7 @@ using SpeechLib;
 				if (DemandeRenfortsPompierSpawn == true)
 				{
 					Vector3 MarkerPos = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention); //Position du marker
-					Vector3 RenfortPos = RenfortLocPompier; //Position du renfort
-					float DistanceRenfortPompierMarker = World.GetDistance(RenfortPos, MarkerPos); //Distance entre renfort et marker
+					float DistanceRenfortPompierMarker = World.GetDistance(RenfortLocPompier, MarkerPos); //Distance entre renfort et marker
 					if (!SurLesLieuxRenfortsPompier & InterEnCours & DistanceRenfortPompierMarker < 30 & !SurLesLieuxRenfortsPompier & renfortPompier)
 					{
 						SurLesLieuxRenfortsPompier = true;
@@ -329,8 +327,7 @@ using SpeechLib;
 				if (DemandeRenfortsParamedicSpawn == true)
 				{
 					Vector3 MarkerPos = Function.Call<Vector3>(Hash.GET_BLIP_COORDS, MarkerIntervention); //Position du marker
-					Vector3 RenfortPos = RenfortLocParamedic; //Position du renfort
-					float DistanceRenfortParamedicMarker = World.GetDistance(RenfortPos, MarkerPos); //Distance entre renfort et marker
+					float DistanceRenfortParamedicMarker = World.GetDistance(RenfortLocParamedic, MarkerPos); //Distance entre renfort et marker
 					if (!SurLesLieuxRenfortsParamedic & InterEnCours & DistanceRenfortParamedicMarker < 30 & !SurLesLieuxRenfortsParamedic & renfortParamedic)
 					{
 						SurLesLieuxRenfortsParamedic = true;
